@@ -27,6 +27,16 @@ namespace libObjects
         public event WriteVisibleD WriteVisibleEvent;
 
         /// <summary>
+        /// Parts of the configuration changed since the last write.
+        /// </summary>
+        public class ClassWritePart
+        {
+            public bool General, Device, Key, Modem;
+        }
+
+        public ClassWritePart WritePart { get; } = new ClassWritePart();
+
+        /// <summary>
         /// The part string is matched exactly and case-sensitively; Zone sets WritePart.Device
         /// rather than a Zone flag, and any other string sets no flag and raises no event. The flag
         /// is set before the event, so handlers already see it.

@@ -99,10 +99,10 @@ namespace libObjects
         // Копирование данных пакета в данные прибора
         public static byte[] CopyPacketDataInDataPribor(byte[] data, UsbPacket up)
         {
-            // Copies 61 bytes of the reply into the image at the packet's address and returns the
-            // same array it was given. up.Data must hold 61 bytes, and the image must reach
-            // Address + 61.
-            Array.Copy(up.Data, 0, data, up.Address, 61);
+            // Copies the reply's data into the image at the packet's address and returns the same
+            // array it was given. The image must reach Address + the data's length.
+            byte[] packetData = up.Data;
+            Array.Copy(packetData, 0, data, up.Address, packetData.Length);
             return data;
         }
 
@@ -165,7 +165,7 @@ namespace libObjects
 
             for (int i = 0; i < count; i++)
             {
-                int lengthdata = i * DataPacketProcedures.lengthDataPacketRead > Length ? Length % DataPacketProcedures.lengthDataPacketRead : DataPacketProcedures.lengthDataPacketRead;
+                int lengthdata = (i + 1) * DataPacketProcedures.lengthDataPacketRead > Length ? Length % DataPacketProcedures.lengthDataPacketRead : DataPacketProcedures.lengthDataPacketRead;
                 // Requests carry no payload; UsbPacket is given only the address and the length.
                 UsbPacket up = new UsbPacket(UsbPacket.EnTypePacket.ConfigGet, Address + i * DataPacketProcedures.lengthDataPacketRead, lengthdata, null);
                 lp.Add(up);

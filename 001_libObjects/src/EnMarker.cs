@@ -40,10 +40,12 @@ namespace libObjects
 		SettScript = 0x06,
 		[System.ComponentModel.Description("Состояние(статус) прибора")]
 		StatePribor = 0x07,
+		A8 = StatePribor,
 		[System.ComponentModel.Description("Состояние(статус) прибора")]
 		StateZone = 0x08,
 		[System.ComponentModel.Description("Состояние коммуникаторов ")]
 		StateModemGen = 0x09,
+		A10 = StateModemGen,
 		[System.ComponentModel.Description("Состояние коммуникаторов (резерв) ")]
 		StateModemReserv = 0x0A,
 		[System.ComponentModel.Description("Состояние АЭ(адресных элементов)")]
@@ -52,6 +54,7 @@ namespace libObjects
 		TextField = 0x0C,
 		[System.ComponentModel.Description("Технологическая/отладочная (специфичная для прибора)")]
 		TechnoDebug = 0x0F,
+		A16 = TechnoDebug,
 		[System.ComponentModel.Description("Сигнатура прибора 4 байта")]
 		Signature = 0x10,
 		[System.ComponentModel.Description("Серийник 4 байта")]

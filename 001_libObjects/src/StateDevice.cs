@@ -8,7 +8,7 @@
  * turns a whole status word into a semicolon-separated list.
  */
 using LibrarySYRETIA.Classes;
-using RDevice;
+using static libObjects.RDevice;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -124,14 +124,14 @@ namespace libObjects
 
             // BitArray numbers bits from the least significant bit of byte 0, so indices 0–7 are
             // byte 0 and 8–15 are byte 1; bytes 2 and 3 fall at 16–31 and are not read as flags.
-            // Example: data[0] = 0x06 and data[1] = 0x10 give State EnOff, DeviceOn true and Alarm
+            // Example: data[0] = 0x06 and data[1] = 0x10 give State Off, DeviceOn true and Alarm
             // true.
             BitArray bitArray = new BitArray(data);
 
             Test = bitArray.Get(0);
-            // A set bit 1 maps to EnOff and a clear bit to EnOn, so the enum value is the reverse
+            // A set bit 1 maps to Off and a clear bit to On, so the enum value is the reverse
             // of the raw bit.
-            State = bitArray.Get(1) ? EnOnOff.EnOff : EnOnOff.EnOn;
+            State = bitArray.Get(1) ? EnOnOff.Off : EnOnOff.On;
             DeviceOn = bitArray.Get(2);
             Fault = bitArray.Get(3);
             BatteryDead1 = bitArray.Get(4);
