@@ -199,6 +199,10 @@ namespace libObjects
 			Pult = 0x0B,
 			[Description("Коммуникатор ВЕТТА-МК")]
 			ModemMK = 0x0C,
+			[Description("ДКП")]
+			ZKP = 0x0D,
+			[Description("Митранс")]
+			Митранс = 0x0E,
 		}
 	}
 	public class OutDKP

@@ -78,9 +78,9 @@ namespace libObjects
         public Identificator IdentificatorPribor { get; set; } = new Identificator();
 
         /// <summary>
-        /// Image of the panel's memory, long enough for every packet split.
+        /// Image of the panel's memory: its whole 16-bit address space.
         /// </summary>
-        public byte[] Memory { get; } = new byte[DataPacketProcedures.countByteData + DataPacketProcedures.lengthDataPacketWrite];
+        public byte[] Memory { get; } = new byte[0x10000];
 
         public List<BlockSetting> TableBlocks { get; } = new List<BlockSetting>();
 

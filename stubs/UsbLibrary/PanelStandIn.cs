@@ -213,6 +213,8 @@ namespace UsbLibrary
         /// </summary>
         private byte[] AnswerCommand(byte type, byte[] command)
         {
+            if (type == 3 && AnswerJournal(command) is byte[] journal)
+                return journal;
             return command;
         }
 

@@ -449,9 +449,9 @@ namespace PelreNor.DialogForm
             // 
             this.btLastLast.BackgroundImage = global::PelreNor.Properties.Resources.refresh32_32;
             this.btLastLast.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.btLastLast.Location = new System.Drawing.Point(154, 93);
+            this.btLastLast.Location = new System.Drawing.Point(174, 49);
             this.btLastLast.Name = "btLastLast";
-            this.btLastLast.Size = new System.Drawing.Size(32, 32);
+            this.btLastLast.Size = new System.Drawing.Size(21, 21);
             this.btLastLast.TabIndex = 3;
             this.btLastLast.UseVisualStyleBackColor = true;
             this.btLastLast.Click += new System.EventHandler(this.btLastLast_Click);

@@ -34,7 +34,7 @@ namespace PelreNor.DialogForm
         private PelreNor.UserControls.JournalFromAp.UsJournalBlock journalBlock1;
         private Button btMoreDownload;
         /// <summary>
-        /// Raised by btClose_Click after the exit packets have been queued.
+        /// Raised when the window closes, after the exit packets have been queued.
         /// </summary>
         public event delegateClose CloseForm;
         public delegate void delegateClose();
@@ -150,6 +150,8 @@ namespace PelreNor.DialogForm
                new byte[] { (byte)Define.TypeMessage.EXIT_JOURNALLOG }, false);
             StaticData.Usb.AddPacket(UsbPacket.EnTypePacket.Pribor,
                 new byte[] { (byte)Define.TypeMessage.CMD_SEND_NOSLEEP, 99 }, false);
+            if (CloseForm != null)
+                CloseForm();
         }
 
         private void TimerGetTime_Tick(object sender, EventArgs e)
@@ -406,9 +408,7 @@ namespace PelreNor.DialogForm
             this.timeLoad = time;
             this.timeGet = time;
 
-            // Every time reply discards previously read events and resets the batch size to 50,
-            // the step the "more" button uses.
-            listItems = new List<JournalItem>();
+            // Every time reply resets the batch size to 50, the step the "more" button uses.
             CountEventBtClick = 50;
             UpdataTextBtMore();
             // A reply not triggered by the Read button starts a last-50 read by passing btLast50
@@ -694,10 +694,16 @@ namespace PelreNor.DialogForm
             JournalItem ji = new JournalItem(data);
             lastNumberEvert = ji.Number;
 
-            // In interval mode, this first reply seeds the bisection for the start day.
+            // In interval mode, this first reply seeds the bisection for the start day; a newest
+            // event before the start day leaves nothing to read.
             if (CountEventBtClick == -2)
             {
                 isLastAdd = true;
+                if (CompareDT(ji.getDateTime(), Set000Time(dtpLeft.Value, true)) < 0)
+                {
+                    DrawListItems();
+                    return;
+                }
                 FindLeftBorderItem(ji);
             }
 
@@ -712,7 +718,7 @@ namespace PelreNor.DialogForm
                     // Clipped so the list cannot grow past countEventPribor.
                     if (listItems.Count + CountEventBtClick > countEventPribor)
                         CountEventBtClick = countEventPribor - listItems.Count;
-                    if (CountEventBtClick > 0)
+                    if (CountEventBtClick >= 0)
                     {
                         // New events go to the front rather than the end, at positions tracked by
                         // counterJI.
@@ -939,7 +945,7 @@ namespace PelreNor.DialogForm
 
             // Only radio-device sources mark a device; SourceCodeValue is one-based, so device 12
             // sets index 11, which is byte 1, bit 3.
-            if (ji.SourceCodeType == SectionField.enTypeEllement.Radiodevice)
+            if (ji.SourceCodeType == SectionField.enTypeEllement.RR)
             {
                 int index = ji.SourceCodeValue - 1;
                 MaskFilterDevice[index / 8] = Func.setByteToInt(MaskFilterDevice[index / 8], 1, index % 8, 1);
@@ -970,8 +976,8 @@ namespace PelreNor.DialogForm
             // The batch size is rewritten to the span actually requested.
             CountEventBtClick = lastEvent - firstEvent;
 
-            //если последний считываем еще раз, или в приборе нет такого кол-во событий то отображаем и выходим
-            if (firstEvent == lastEvent || lastEvent == 0 || listItems.Count >= countEventPribor)
+            //если в приборе нет такого кол-во событий то отображаем и выходим
+            if (lastEvent == 0 || listItems.Count >= countEventPribor)
             {
                 MessageBox.Show("Нет событий для вычитывания", StaticData.NameProgramm);
                 return;

@@ -249,7 +249,7 @@ namespace PelreNor.FormIntegrated
 
             bool isSecure =
                 libObjects.StaticData.Pribor.Devices.Any(x =>
-                    libObjects.RDevice.StaticDevice.GetTypeZoneByDevice(x) == libObjects.Zone.EnTypeZone.Secury &&
+                    libObjects.RDevice.StaticDevice.GetTypeZoneByDevice(x) == libObjects.Zone.EnTypeZone.Secure &&
                     x.NumberZone() == Zone.NummLine);
 
             // Options for a kind with no device are reset to 0 in the model itself, not only in
@@ -342,12 +342,12 @@ namespace PelreNor.FormIntegrated
             // listed return without any change.
             switch (Zone.State)
             {
-                case libObjects.Zone.EnStateItemZoneDisplay.IsNone:
+                case libObjects.Zone.EnStateItemZoneDisplay.NoSelect:
                     timer1.Stop();
                     this.BackColor = SystemColors.Control;
                     break;
 
-                case libObjects.Zone.EnStateItemZoneDisplay.Active:
+                case libObjects.Zone.EnStateItemZoneDisplay.Select:
                     timer1.Stop();
                     this.BackColor = SystemColors.ActiveCaption;
                     break;
@@ -385,7 +385,7 @@ namespace PelreNor.FormIntegrated
 
             // The child panels cover all but a 3-pixel margin (226 - 3 - 220 = 3 on the right, 243
             // - 3 - 237 = 3 at the bottom), so the green fill shows as a border.
-            if (Zone.State == libObjects.Zone.EnStateItemZoneDisplay.Active)
+            if (Zone.State == libObjects.Zone.EnStateItemZoneDisplay.Select)
             {
                 var r = new Rectangle(0, 0, this.Width, this.Height);
                 Brush b = new SolidBrush(Color.Green); // создаем кисть
@@ -405,7 +405,7 @@ namespace PelreNor.FormIntegrated
         {
             // Refresh repaints at once, so the Paint handler draws the green border straight away;
             // DrawColor is not called.
-            this.Zone.State = libObjects.Zone.EnStateItemZoneDisplay.Active;
+            this.Zone.State = libObjects.Zone.EnStateItemZoneDisplay.Select;
             this.Refresh();
         }
 
@@ -414,7 +414,7 @@ namespace PelreNor.FormIntegrated
         /// </summary>
         public void DeActivation()
         {
-            this.Zone.State = libObjects.Zone.EnStateItemZoneDisplay.IsNone;
+            this.Zone.State = libObjects.Zone.EnStateItemZoneDisplay.NoSelect;
             this.Refresh();
         }
 
@@ -423,8 +423,8 @@ namespace PelreNor.FormIntegrated
         /// </summary>
         public void Blick()
         {
-            // The Paint handler draws only the Active state, so after this Refresh the tile looks
-            // as it does in IsNone.
+            // The Paint handler draws only the Select state, so after this Refresh the tile looks
+            // as it does in NoSelect.
             this.Zone.State = libObjects.Zone.EnStateItemZoneDisplay.Blick;
             this.Refresh();
         }

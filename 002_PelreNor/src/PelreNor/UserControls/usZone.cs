@@ -36,9 +36,9 @@ namespace PelreNor.UserControls
         /// </summary>
         public void DrawControl()
         {
-            if (libObjects.StaticData.Pribor.Zones[_indexZone].TypeLine == libObjects.typeZonePribor.Пожарный)
+            if (libObjects.StaticData.Pribor.Zones[_indexZone].TypeLine == libObjects.typeZonePribor.FireZone)
                 panel1.BackgroundImage = PelreNor.Properties.Resources.fire;
-            else if (libObjects.StaticData.Pribor.Zones[_indexZone].TypeLine == libObjects.typeZonePribor.Охранный)
+            else if (libObjects.StaticData.Pribor.Zones[_indexZone].TypeLine == libObjects.typeZonePribor.SecuryZone)
                 panel1.BackgroundImage = PelreNor.Properties.Resources.secure;
 
             // Each BookParamm call must come right before its getSelectValue, since getSelectValue
@@ -156,13 +156,13 @@ namespace PelreNor.UserControls
                         // opens.
                         switch (libObjects.StaticData.Pribor.Zones[_indexZone].TypeLine)
                         {
-                            case libObjects.typeZonePribor.Охранный:
+                            case libObjects.typeZonePribor.SecuryZone:
                                 {
                                     listValue.Add(new NV("Открытая дверь", 2, mode));
                                     listValue.Add(new NV("Закрытая дверь", 3, mode));
                                     break;
                                 }
-                            case libObjects.typeZonePribor.Пожарный:
+                            case libObjects.typeZonePribor.FireZone:
                                 {
                                     listValue.Add(new NV("1/2 ИП", 0, delSet));
                                     listValue.Add(new NV("Разведка", 1, delSet));
@@ -365,12 +365,12 @@ namespace PelreNor.UserControls
                         // security zones, DelSet for fire zones.
                         switch (libObjects.StaticData.Pribor.Zones[_indexZone].TypeLine)
                         {
-                            case libObjects.typeZonePribor.Охранный:
+                            case libObjects.typeZonePribor.SecuryZone:
                                 {
                                     libObjects.StaticData.Pribor.Zones[_indexZone].Mode = ((NV)((ComboBox)sender).SelectedItem).value;
                                     break;
                                 }
-                            case libObjects.typeZonePribor.Пожарный:
+                            case libObjects.typeZonePribor.FireZone:
                                 {
                                     libObjects.StaticData.Pribor.Zones[_indexZone].DelSet = ((NV)((ComboBox)sender).SelectedItem).value;
                                     break;

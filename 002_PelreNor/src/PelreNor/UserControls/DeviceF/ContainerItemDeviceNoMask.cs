@@ -241,9 +241,9 @@ namespace PelreNor.UserControls.DeviceF
 
         private void Item_ClickItem(RDevice device)
         {
-            // A click that leaves the row NotSelected deactivates every row and reports null.
+            // A click that leaves the row NoSelect deactivates every row and reports null.
             // Otherwise only that device stays active and is reported.
-            if (device.State == RDevice.EnStateItemDeviceDisplay.NotSelected) {
+            if (device.State == RDevice.EnStateItemDeviceDisplay.NoSelect) {
                 DeActivateAllItem(null);
                 if (ClickItem != null) {
                     ClickItem(null);

@@ -89,7 +89,7 @@ namespace PelreNor.UserControls.Journal
                     break;
             }
             // The type must match first. The row then shows if its zone mask shares a bit with the
-            // filter in the first eight bytes, or, failing that, if it came from an RPD source
+            // filter in the first eight bytes, or, failing that, if it came from a radio device (RR)
             // whose bit is set in the device mask.
             if (visibleType == true) {
                 if (!ArrayOperation.CompareTwoArray(ji.MaskZone, new byte[ji.MaskZone.Length])) {
@@ -104,7 +104,7 @@ namespace PelreNor.UserControls.Journal
                 }
                 if (visibleMask == false) {
                     bool find = false;
-                    if (ji.SourceCodeType == SectionField.enTypeEllement.RPD) {
+                    if (ji.SourceCodeType == SectionField.enTypeEllement.RR) {
                         // Source value 10 gives byte (10-1)/8 = 1 and bit offset (10-1)%8 = 1 of
                         // MaskDevice, so source values must start at 1.
                         int shift=(ji.SourceCodeValue-1) % 8;

@@ -409,9 +409,9 @@ namespace Vektor201.MyControls.ReleList
             e.Graphics.FillRectangle(new SolidBrush(c), new Rectangle(0, 0, this.Width, heightCaption));
             string text = "";
             // CurrentBlock is read without a null check, so DrawForm must have set it before the
-            // first paint. A module block shows its address unless that address is 0, a ZKP block
+            // first paint. A relay block shows its address unless that address is 0, a ZKP block
             // always shows its address, and any other type gets an empty caption.
-            if (CurrentBlock.Type == BlockExtension.EnTypeBlockExtension.ModuleBlock)
+            if (CurrentBlock.Type == BlockExtension.EnTypeBlockExtension.BlockRele)
             {
                 if (CurrentBlock.Address == 0)
                 {

@@ -48,12 +48,12 @@ namespace Vektor201.MyControls.ReleList
         #region Методы
         public void DrawForm()
         {
-            // Since && binds tighter than ||, the test is (Митранс at address 0) or КТМ. Those get
-            // both panels: 38 + 66 = 104 pixels with the designer sizes. A Митранс at any other
+            // Since && binds tighter than ||, the test is (Митранс at address 0) or BlockKey. Those
+            // get both panels: 38 + 66 = 104 pixels with the designer sizes. A Митранс at any other
             // address collapses to height 0, and every other type shows only the 66-pixel
             // power-input group.
             if (CurrentBlock.Type == libObjects.BlockExtension.EnTypeBlockExtension.Митранс && CurrentBlock.Address == 0
-                || CurrentBlock.Type == libObjects.BlockExtension.EnTypeBlockExtension.КТМ)
+                || CurrentBlock.Type == libObjects.BlockExtension.EnTypeBlockExtension.BlockKey)
             {
                 panelSettCB.Visible = true;
                 gbControlOut.Visible = true;

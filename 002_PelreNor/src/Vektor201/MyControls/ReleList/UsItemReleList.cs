@@ -11,10 +11,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using LibrarySYRETIA.Classes;
-using Vektor.Dbase.UsControl;
-using Vektor.Dbase.UsBase;
-using Vektor.Dbase.Forms;
-using Vektor.DBManager;
 using libObjects;
 
 namespace Vektor201.MyControls.ReleList
@@ -120,22 +116,22 @@ namespace Vektor201.MyControls.ReleList
             {
                 if (CurrentRele.NumberToModule == 1)
                 {
-                    if (((NV)cbType.Items[i]).value == (int)ChannelConnect.EnTypeChannelCommunication.AlarmHard)
+                    if (((NV)cbType.Items[i]).value == (int)ChannelConnect.EnTypeChannelCommunication.ZoneSostFire)
                         cbType.SelectedIndex = i;
                 }
                 else if (CurrentRele.NumberToModule == 2)
                 {
-                    if (((NV)cbType.Items[i]).value == (int)ChannelConnect.EnTypeChannelCommunication.AlarmAll)
+                    if (((NV)cbType.Items[i]).value == (int)ChannelConnect.EnTypeChannelCommunication.ZonSostAlarm)
                         cbType.SelectedIndex = i;
                 }
                 else if (CurrentRele.NumberToModule == 3)
                 {
-                    if (((NV)cbType.Items[i]).value == (int)ChannelConnect.EnTypeChannelCommunication.Failure)
+                    if (((NV)cbType.Items[i]).value == (int)ChannelConnect.EnTypeChannelCommunication.AllZoneNorma)
                         cbType.SelectedIndex = i;
                 }
                 else if (CurrentRele.NumberToModule == 4)
                 {
-                    if (((NV)cbType.Items[i]).value == (int)ChannelConnect.EnTypeChannelCommunication.VremyaProvereki)
+                    if (((NV)cbType.Items[i]).value == (int)ChannelConnect.EnTypeChannelCommunication.ZoneSostPuscNotificationOrFire)
                         cbType.SelectedIndex = i;
                 }
             }
@@ -356,28 +352,28 @@ namespace Vektor201.MyControls.ReleList
         }
 
         /// <summary>
-        /// Applies the rules for the selected event type. Failure disables both time checkboxes and
-        /// their panels. None, Test and Reset disable the whole content panel. VremyaProvereki
-        /// forces device binding and disables the zone option. With no type selected, only
-        /// panelContent is enabled and the other controls keep their state. The last step always
-        /// shows each time panel only when its checkbox is checked, and shows its placeholder label
-        /// otherwise.
+        /// Applies the rules for the selected event type. AllZoneNorma disables both time checkboxes
+        /// and their panels. NoneUse, ZoneSostStateButton3 and ZoneSostDisableButton4 disable the
+        /// whole content panel. ZoneSostPuscNotificationOrFire forces device binding and disables
+        /// the zone option. With no type selected, only panelContent is enabled and the other
+        /// controls keep their state. The last step always shows each time panel only when its
+        /// checkbox is checked, and shows its placeholder label otherwise.
         /// </summary>
         private void EnableBlockedControls()
         {
             if (cbType.SelectedIndex != -1)
             {
                 ChannelConnect.EnTypeChannelCommunication type = (ChannelConnect.EnTypeChannelCommunication)((NV)cbType.Items[cbType.SelectedIndex]).value;
-                chbDelayStartKK.Enabled = (type != ChannelConnect.EnTypeChannelCommunication.Failure);
-                chbTimeWorkKK.Enabled = (type != ChannelConnect.EnTypeChannelCommunication.Failure);
+                chbDelayStartKK.Enabled = (type != ChannelConnect.EnTypeChannelCommunication.AllZoneNorma);
+                chbTimeWorkKK.Enabled = (type != ChannelConnect.EnTypeChannelCommunication.AllZoneNorma);
                 panelDelay.Enabled = chbDelayStartKK.Enabled;
                 panelTimeWork.Enabled = chbTimeWorkKK.Enabled;
 
                 switch (type)
                 {
-                    case ChannelConnect.EnTypeChannelCommunication.None:
-                    case ChannelConnect.EnTypeChannelCommunication.Test:
-                    case ChannelConnect.EnTypeChannelCommunication.Reset:
+                    case ChannelConnect.EnTypeChannelCommunication.NoneUse:
+                    case ChannelConnect.EnTypeChannelCommunication.ZoneSostStateButton3:
+                    case ChannelConnect.EnTypeChannelCommunication.ZoneSostDisableButton4:
                         panelContent.Enabled = false;
                         break;
 
@@ -386,7 +382,7 @@ namespace Vektor201.MyControls.ReleList
                         break;
                 }
 
-                if (type == ChannelConnect.EnTypeChannelCommunication.VremyaProvereki)
+                if (type == ChannelConnect.EnTypeChannelCommunication.ZoneSostPuscNotificationOrFire)
                 {
                     rbZone.Enabled = false;
                     rbPribor.Checked = true;
@@ -808,9 +804,10 @@ namespace Vektor201.MyControls.ReleList
 
         /// <summary>
         /// Writes the editor state into CurrentRele. The type comes from cbType, or stays the
-        /// relay's own when nothing is selected. Test and Reset zero both times and clear the zone
-        /// binding and mask. Failure zeroes both times but keeps the binding. The checkboxes are
-        /// then synced to the resulting times before the relay is updated.
+        /// relay's own when nothing is selected. ZoneSostStateButton3 and ZoneSostDisableButton4 zero
+        /// both times and clear the zone binding and mask. AllZoneNorma zeroes both times but keeps
+        /// the binding. The checkboxes are then synced to the resulting times before the relay is
+        /// updated.
         /// </summary>
         public void SaveData()
         {
@@ -820,7 +817,7 @@ namespace Vektor201.MyControls.ReleList
                 ? (ChannelConnect.EnTypeChannelCommunication)((NV)cbType.Items[cbType.SelectedIndex]).value
                 : CurrentRele.Type;
 
-            if ((type == ChannelConnect.EnTypeChannelCommunication.Test) || (type == ChannelConnect.EnTypeChannelCommunication.Reset))
+            if ((type == ChannelConnect.EnTypeChannelCommunication.ZoneSostStateButton3) || (type == ChannelConnect.EnTypeChannelCommunication.ZoneSostDisableButton4))
             {
                 cbDelayStartKKHour.SelectedIndex = 0;
                 cbDelayStartKKMin.SelectedIndex = 0;
@@ -836,7 +833,7 @@ namespace Vektor201.MyControls.ReleList
                 LibrarySYRETIA.Classes.ArrayOperation.FillByteArrayValue(MaskZoneTemp, 0);
             }
 
-            if (type == ChannelConnect.EnTypeChannelCommunication.Failure)
+            if (type == ChannelConnect.EnTypeChannelCommunication.AllZoneNorma)
             {
                 cbDelayStartKKHour.SelectedIndex = 0;
                 cbDelayStartKKMin.SelectedIndex = 0;

@@ -113,10 +113,10 @@ namespace Vektor201.MyControls.TakticaPanel {
                 return;
             }
 
-            bool isFire = StaticData.Pribor.Devices.Any(x => RDevice.StaticDevice.GetTypeZoneByDevice(x) == Zone.EnTypeZone.Пожарная && x.NumberZone() == CurrentZone.NummLine);
-            bool isSecury = StaticData.Pribor.Devices.Any(x => RDevice.StaticDevice.GetTypeZoneByDevice(x) == Zone.EnTypeZone.Охранная && x.NumberZone() == CurrentZone.NummLine);
-            bool isSecuryButton = StaticData.Pribor.Devices.Any(x => RDevice.StaticDevice.GetTypeZoneByDevice(x) == Zone.EnTypeZone.Кнопка && x.NumberZone() == CurrentZone.NummLine);
-            bool isNotification = StaticData.Pribor.Devices.Any(x => RDevice.StaticDevice.GetTypeZoneByDevice(x) == Zone.EnTypeZone.Оповещение && x.NumberZone() == CurrentZone.NummLine);
+            bool isFire = StaticData.Pribor.Devices.Any(x => RDevice.StaticDevice.GetTypeZoneByDevice(x) == Zone.EnTypeZone.Fire && x.NumberZone() == CurrentZone.NummLine);
+            bool isSecury = StaticData.Pribor.Devices.Any(x => RDevice.StaticDevice.GetTypeZoneByDevice(x) == Zone.EnTypeZone.Secure && x.NumberZone() == CurrentZone.NummLine);
+            bool isSecuryButton = StaticData.Pribor.Devices.Any(x => RDevice.StaticDevice.GetTypeZoneByDevice(x) == Zone.EnTypeZone.SecureButton && x.NumberZone() == CurrentZone.NummLine);
+            bool isNotification = StaticData.Pribor.Devices.Any(x => RDevice.StaticDevice.GetTypeZoneByDevice(x) == Zone.EnTypeZone.AddressNotification && x.NumberZone() == CurrentZone.NummLine);
 
             panelFire.Visible = isFire;
             panelSecure.Visible = isSecury;
