@@ -377,6 +377,8 @@ namespace libObjects
                 blocks.AddRange(new[] { EnTypeBlock.SettKey, EnTypeBlock.TextField });
             }
             part.General = part.Device = part.Key = part.Modem = false;
+            StaticData.Events.BlockForm("Write");
+            StaticData.Usb.SendStop();
             foreach (EnTypeBlock type in blocks.Distinct())
             {
                 BlockSetting block = GetBlock(type);
@@ -388,6 +390,9 @@ namespace libObjects
                     StaticData.Usb.AddPacket(packet);
                 }
             }
+            StaticData.Usb.SendStart();
+            if (pendingWrite == 0)
+                StaticData.Events.UnBlockForm("Write");
         }
     }
 }

@@ -26,6 +26,10 @@ namespace PelreNor
             this.tpRele = new System.Windows.Forms.TabPage();
             this.tpLinks = new System.Windows.Forms.TabPage();
             this.btJournal = new System.Windows.Forms.Button();
+            this.panelCommand = new System.Windows.Forms.FlowLayoutPanel();
+            this.btRead = new System.Windows.Forms.Button();
+            this.btWrite = new System.Windows.Forms.Button();
+            this.us1State = new PelreNor.FormIntegrated.us1State();
             this.tabMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -110,10 +114,9 @@ namespace PelreNor
             // 
             // btJournal
             // 
-            this.btJournal.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btJournal.AutoSize = true;
             this.btJournal.Name = "btJournal";
-            this.btJournal.Size = new System.Drawing.Size(1264, 23);
-            this.btJournal.TabIndex = 1;
+            this.btJournal.TabIndex = 2;
             this.btJournal.Text = "Журнал событий";
             this.btJournal.UseVisualStyleBackColor = true;
             this.btJournal.Click += new System.EventHandler(this.btJournal_Click);
@@ -124,7 +127,41 @@ namespace PelreNor
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1024, 700);
             this.Controls.Add(this.tabMain);
-            this.Controls.Add(this.btJournal);
+            this.Controls.Add(this.panelCommand);
+            //
+            // panelCommand
+            //
+            this.panelCommand.AutoSize = true;
+            this.panelCommand.Controls.Add(this.btRead);
+            this.panelCommand.Controls.Add(this.btWrite);
+            this.panelCommand.Controls.Add(this.btJournal);
+            this.panelCommand.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelCommand.Name = "panelCommand";
+            //
+            // btRead
+            //
+            this.btRead.AutoSize = true;
+            this.btRead.Name = "btRead";
+            this.btRead.TabIndex = 0;
+            this.btRead.Text = "Прочитать конфигурацию";
+            this.btRead.UseVisualStyleBackColor = true;
+            this.btRead.Click += new System.EventHandler(this.btRead_Click);
+            //
+            // btWrite
+            //
+            this.btWrite.AutoSize = true;
+            this.btWrite.Enabled = false;
+            this.btWrite.Name = "btWrite";
+            this.btWrite.TabIndex = 1;
+            this.btWrite.Text = "Записать конфигурацию";
+            this.btWrite.UseVisualStyleBackColor = true;
+            this.btWrite.Click += new System.EventHandler(this.btWrite_Click);
+            //
+            // us1State
+            //
+            this.us1State.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.us1State.Name = "us1State";
+            this.tpState.Controls.Add(this.us1State);
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.tabMain.ResumeLayout(false);
@@ -143,5 +180,9 @@ namespace PelreNor
         private System.Windows.Forms.TabPage tpRele;
         private System.Windows.Forms.TabPage tpLinks;
         private System.Windows.Forms.Button btJournal;
+        private System.Windows.Forms.FlowLayoutPanel panelCommand;
+        private System.Windows.Forms.Button btRead;
+        private System.Windows.Forms.Button btWrite;
+        private PelreNor.FormIntegrated.us1State us1State;
     }
 }

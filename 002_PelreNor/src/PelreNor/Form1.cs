@@ -1,8 +1,11 @@
 /*
- * The main window: one tab page per screen of the program. The constructor gives StaticData its
- * USB manager before any control is built; the other shared data keep StaticData's own values.
+ * The main window: one tab page per screen of the program, and the commands that read the
+ * panel's configuration, write it back and open the journal. The constructor gives StaticData
+ * its USB manager before any control is built; the other shared data keep StaticData's own
+ * values. Blocks read from the panel come back on the USB thread and are drawn on the window's.
  */
 using libObjects;
+using System;
 using System.Windows.Forms;
 using UsbHidSYRETIA;
 
@@ -18,15 +21,66 @@ namespace PelreNor
             Zone
         }
 
+        /// <summary>
+        /// Last technological block (A16), decoded with the modem status block (A10) read after it.
+        /// </summary>
+        private byte[] dataTechno;
+
         public Form1()
         {
             StaticData.Usb = new UsbManager();
             StaticData.Pribor.Connect(StaticData.Usb);
             StaticData.Usb.ReceivePacket += Usb_ReceivePacketJournal;
+            StaticData.Pribor.ReadBlock += Pribor_ReadBlock;
+            StaticData.Events.WriteVisibleEvent += part => InvokeForm(() => btWrite.Enabled = true);
+            StaticData.Events.BlockFormEvent += part => InvokeForm(() => panelCommand.Enabled = false);
+            StaticData.Events.UnBlockFormEvent += part => InvokeForm(() => panelCommand.Enabled = true);
 
             InitializeComponent();
 
             Text = StaticData.NameProgramm;
+        }
+
+        /// <summary>
+        /// Runs action on the window's thread once its handle exists.
+        /// </summary>
+        private void InvokeForm(Action action)
+        {
+            if (IsHandleCreated)
+                BeginInvoke(action);
+        }
+
+        private void btRead_Click(object sender, EventArgs e)
+        {
+            StaticData.Pribor.ReadConfiguration();
+        }
+
+        private void btWrite_Click(object sender, EventArgs e)
+        {
+            btWrite.Enabled = false;
+            StaticData.Pribor.WriteConfiguration();
+        }
+
+        /// <summary>
+        /// Status blocks feed the state page: A8 the panel's state, A10 and A16 the modems'.
+        /// </summary>
+        private void Pribor_ReadBlock(BlockSetting block, byte[] data)
+        {
+            switch (block.TypeBlock)
+            {
+                case EnTypeBlock.A8:
+                    StatePribor state = new StatePribor(data);
+                    StaticData.Pribor.ModePribor = state.ModePribor;
+                    InvokeForm(() => us1State.DrawFormState(state));
+                    break;
+                case EnTypeBlock.A16:
+                    dataTechno = data;
+                    break;
+                case EnTypeBlock.A10:
+                    StateModem modem = new StateModem(data, dataTechno);
+                    InvokeForm(() => us1State.DrawFormStateModems(modem));
+                    break;
+            }
         }
     }
 }

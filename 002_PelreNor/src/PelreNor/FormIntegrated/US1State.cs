@@ -53,6 +53,7 @@ namespace PelreNor.FormIntegrated
             // Leaves about 550 px to the right panel; at the designed width 1553 the splitter
             // lands at 1003.
             this.splitContainer1.SplitterDistance = this.splitContainer1.Width - 550;
+            LoadDataStatePriboe();
         }
 
         private void btClose_Click(object sender, EventArgs e)
