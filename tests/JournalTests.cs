@@ -21,15 +21,16 @@ namespace Tests
         static readonly DateTime Day = new DateTime(2025, 3, 1, 10, 0, 0);
 
         /// <summary>
-        /// Record n: event n on day n - 1 after Day, an alarm from radio device n in zone n.
+        /// Record n: day n - 1 after Day, an alarm (or ev) from radio device m in zone m, m = (n - 1) % 8 + 1.
         /// </summary>
         static string Rec(int n, int ev = 4)
         {
             DateTime t = Day.AddDays(n - 1);
             byte[] r = new byte[JournalItem.Length];
             BitConverter.GetBytes(n).CopyTo(r, 0);
-            new byte[] { (byte)t.Second, (byte)t.Minute, (byte)t.Hour, (byte)t.Day, (byte)t.Month, (byte)(t.Year - 2000), (byte)ev, 1, (byte)n }.CopyTo(r, 4);
-            r[13 + (n - 1) / 8] = (byte)(1 << ((n - 1) % 8));
+            new byte[] { (byte)t.Second, (byte)t.Minute, (byte)t.Hour, (byte)t.Day, (byte)t.Month, (byte)(t.Year - 2000), (byte)ev, 1 }.CopyTo(r, 4);
+            r[12] = (byte)((n - 1) % 8 + 1);
+            r[13] = (byte)(1 << ((n - 1) % 8));
             return "journal " + BitConverter.ToString(r).Replace("-", " ") + "\n";
         }
 
@@ -53,7 +54,7 @@ namespace Tests
             System.Windows.Forms.Timer accept = new System.Windows.Forms.Timer { Interval = 200 };
             accept.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x != f).ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => !(x is FJournal)).ToList())
                     if (box.AcceptButton != null) box.AcceptButton.PerformClick(); else box.Close();
             };
             accept.Start();
@@ -93,7 +94,7 @@ namespace Tests
         public void LastThenMoreReadsOlderEventsAfterTheTime()
         {
             Open(Journal(60));
-            Until(() => Shown().SequenceEqual(Enumerable.Range(11, 50).Reverse()));
+            Until(() => Shown().SequenceEqual(Enumerable.Range(10, 51).Reverse()));
             Click("btGetTimeInPribor");
             Until(() => StaticData.Usb.CountQueue == 0);
             Thread.Sleep(300);
@@ -123,7 +124,7 @@ namespace Tests
             Find<DateTimePicker>("dtpRight").Value = Day.AddDays(3);
             Click("btFindInterval");
             Until(() => Shown().SequenceEqual(new[] { 3, 4 }));
-            Find<DateTimePicker>("dtpRight").Value = DateTime.Now;
+            Find<DateTimePicker>("dtpRight").Value = Day.AddDays(10);
             Find<DateTimePicker>("dtpLeft").Value = Day.AddDays(5);
             Click("btFindInterval");
             Until(() => Shown().Count == 0);

@@ -14,6 +14,7 @@ namespace libObjects
             JOURNAL_ERASE = 0x24,
             JOURNAL_READ_INFO = 0x25,
             JOURNAL_READ_ONE = 0x26,
+            ADD_DEVICE = 0x27,
         }
     }
 }

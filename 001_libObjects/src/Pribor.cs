@@ -3,7 +3,14 @@
  * with their relay channels, link rules and the general settings, beside an image of the panel's
  * memory and its block table. The panel's memory starts with the block table (one 4-byte entry
  * for each EnTypeBlock code from 0x00, see BlockSetting); each settings block holds its records
- * one after another, record i at i × the record's size. Reading asks for the table, then for each
+ * one after another, record i at i × the record's size. SettScript holds n extension blocks
+ * (BlockExtension, 8 bytes) at i × 8, then their relays (ChannelConnect, 8 bytes), four to a
+ * block, relay j of block i at (n + 4i + j) × 8; n is the block's length / 40. Extension block 0
+ * is the panel's own (address 0); relay j of block i gets NumberToModule j + 1 and NumberModule 0
+ * for block 0, i + 41 for the others, as UsReleList matches them. SettModemGen holds the link
+ * rules, 20 bytes each: interface (Link.LinkType), port (16 bits little-endian), interval in
+ * seconds, address text (16 bytes, NUL-padded); interface FF marks a free record, and writing
+ * fills the records after the last rule with FF. Reading asks for the table, then for each
  * block, merges the replies into the image and fills the objects from it; writing puts the
  * objects' bytes into the image and sends the blocks of the parts marked in ClassEvent.WritePart.
  */
@@ -62,6 +69,10 @@ namespace libObjects
         public const int SizeDevice = 9;
         public const int SizeName = 16;
         public const int CountKeyDefault = 16;
+        public const int SizeBlockExtension = 8;
+        public const int SizeChannel = 8;
+        public const int CountReleBlock = 4;
+        public const int SizeLink = 20;
 
         public List<Zone> Zones { get; set; } = new List<Zone>();
         public List<RDevice> Devices { get; set; } = new List<RDevice>();
@@ -322,6 +333,40 @@ namespace libObjects
                 if (b != null)
                     Devices[i].Name = Func.cropExtraSimbol(Func.AsciiArrayToString(b));
             }
+            BlockSetting blockScript = GetBlock(EnTypeBlock.SettScript);
+            if (blockScript != null)
+            {
+                int count = blockScript.Length / (SizeBlockExtension + CountReleBlock * SizeChannel);
+                Blocks.Clear();
+                Channels.Clear();
+                for (int i = 0; i < count; i++)
+                {
+                    BlockExtension block = new BlockExtension();
+                    block.FillObject(GetRecord(EnTypeBlock.SettScript, i, SizeBlockExtension));
+                    Blocks.Add(block);
+                    for (int j = 0; j < CountReleBlock; j++)
+                    {
+                        ChannelConnect channel = new ChannelConnect { NumberModule = i == 0 ? 0 : i + 41, NumberToModule = j + 1 };
+                        channel.FillObject(GetRecord(EnTypeBlock.SettScript, count + i * CountReleBlock + j, SizeChannel));
+                        Channels.Add(channel);
+                    }
+                }
+            }
+            BlockSetting blockLink = GetBlock(EnTypeBlock.SettModemGen);
+            if (blockLink != null)
+            {
+                Links.Clear();
+                for (int i = 0; i < blockLink.Length / SizeLink; i++)
+                {
+                    byte[] b = GetRecord(EnTypeBlock.SettModemGen, i, SizeLink);
+                    if (b[0] == 0xFF)
+                        continue;
+                    Link link = new Link { Interfice = (Link.LinkType)b[0], IntervalTime = b[3] };
+                    link.Pcn.Port = BitConverter.ToUInt16(b, 1);
+                    link.Pcn.Address = Func.cropExtraSimbol(Func.AsciiArrayToString(b.Skip(4).ToArray()));
+                    Links.Add(link);
+                }
+            }
             IdentificatorPribor.Signature = GetRecord(EnTypeBlock.Signature, 0, 4) ?? new byte[4];
             IdentificatorPribor.SerNumber = GetRecord(EnTypeBlock.SerialNumber, 0, 4) ?? new byte[4];
         }
@@ -346,6 +391,11 @@ namespace libObjects
                     SetRecord(EnTypeBlock.SettPribor, 0, general);
                 }
                 blocks.Add(EnTypeBlock.SettPribor);
+                for (int i = 0; i < Blocks.Count; i++)
+                    SetRecord(EnTypeBlock.SettScript, i, Blocks[i].GetBytes(new byte[SizeBlockExtension]));
+                for (int i = 0; i < Channels.Count; i++)
+                    SetRecord(EnTypeBlock.SettScript, Blocks.Count + i, Channels[i].GetBytes(new byte[SizeChannel]));
+                blocks.Add(EnTypeBlock.SettScript);
             }
             if (part.Device)
             {
@@ -375,6 +425,25 @@ namespace libObjects
                     SetRecord(EnTypeBlock.TextField, IndexName(EnTypeBlock.SettKey, i), Keys[i].GetName());
                 }
                 blocks.AddRange(new[] { EnTypeBlock.SettKey, EnTypeBlock.TextField });
+            }
+            if (part.Modem)
+            {
+                BlockSetting blockLink = GetBlock(EnTypeBlock.SettModemGen);
+                for (int i = 0; blockLink != null && i < blockLink.Length / SizeLink; i++)
+                {
+                    byte[] b = Func.fillArrayByte(new byte[SizeLink], 0xFF);
+                    if (i < Links.Count)
+                    {
+                        b[0] = (byte)Links[i].Interfice;
+                        Array.Copy(BitConverter.GetBytes((ushort)Links[i].Pcn.Port), 0, b, 1, 2);
+                        b[3] = (byte)Links[i].IntervalTime;
+                        byte[] address = Func.ToAsciiArray(Links[i].Pcn.Address);
+                        Array.Resize(ref address, SizeName);
+                        Array.Copy(address, 0, b, 4, SizeName);
+                    }
+                    SetRecord(EnTypeBlock.SettModemGen, i, b);
+                }
+                blocks.Add(EnTypeBlock.SettModemGen);
             }
             part.General = part.Device = part.Key = part.Modem = false;
             StaticData.Events.BlockForm("Write");

@@ -215,6 +215,8 @@ namespace UsbLibrary
         {
             if (type == 3 && AnswerJournal(command) is byte[] journal)
                 return journal;
+            if (AnswerDevices(type, command) is byte[] devices)
+                return devices;
             return command;
         }
 

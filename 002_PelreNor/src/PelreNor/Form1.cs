@@ -37,6 +37,9 @@ namespace PelreNor
             StaticData.Events.UnBlockFormEvent += part => InvokeForm(() => panelCommand.Enabled = true);
 
             InitializeComponent();
+            BuildRelePage();
+            BuildLinksPage();
+            BuildZonesPages();
 
             Text = StaticData.NameProgramm;
         }

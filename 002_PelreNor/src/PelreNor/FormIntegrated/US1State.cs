@@ -160,6 +160,15 @@ namespace PelreNor.FormIntegrated
             this.siFaultRip.NameItem = "РИП";
             this.siFaultWareLineLamp.NameItem = "Линии пров. свет. оповещателя";
             this.siFaultWareLineCir.NameItem = "Линии пров. звук. оповещателя";
+
+            StateFaultPribor fault = statePribor.faultPribor;
+            this.siBodyOpen.Fault = fault.BodyOpen;
+            this.siIsConnectRS485.Fault = fault.FaultRS485_1;
+            this.siFaultRR.Fault = fault.FaultRadioConnect;
+            this.siFaultTM.Fault = fault.FaultTM;
+            this.siFaultRip.Fault = fault.FaultRipUrs;
+            this.siFaultWareLineLamp.Fault = fault.FaultLightNotification;
+            this.siFaultWareLineCir.Fault = fault.FaultSoundNotification;
         }
 
         /// <summary>

@@ -166,11 +166,11 @@ namespace PelreNor.FormIntegrated
             {
                 TypePage = typePanel;
 
-                // The last zone index (CountZone - 1) is the notification zone: its panel is
+                // The last zone (NummLine CountZone) is the notification zone: its panel is
                 // raised over panelSetting, which shares its location and size, while other zones
-                // show panelZone inside panelSetting. With CountZone 32, zone 31 shows the
+                // show panelZone inside panelSetting. With CountZone 32, zone 32 shows the
                 // notification panel.
-                if (Zone.NummLine == libObjects.StaticData.CountZone - 1)
+                if (Zone.NummLine == libObjects.StaticData.CountZone)
                     ActionPanel(panelNotification, true);
                 else
                     ActionPanel(panelZone, true);
@@ -198,7 +198,7 @@ namespace PelreNor.FormIntegrated
             string num = "";
             // Uses the same last-zone test as DrawForm: that zone gets a fixed caption, and others
             // show "№" plus the number, e.g. NummLine 7 gives "№7".
-            if (Zone.NummLine == libObjects.StaticData.CountZone - 1)
+            if (Zone.NummLine == libObjects.StaticData.CountZone)
                 num = "Зона оповещения";
             else
                 num = "№" + Zone.NummLine.ToString();

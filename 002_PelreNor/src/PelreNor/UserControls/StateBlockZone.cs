@@ -45,9 +45,7 @@ namespace PelreNor.UserControls
                 foreach (StateZone zone in zones)
                 {
                     Label tile = new Label();
-                    tile.AutoSize = true;
-                    tile.MinimumSize = new Size(230, 60);
-                    tile.MaximumSize = new Size(230, 0);
+                    tile.Width = 230;
                     tile.BorderStyle = BorderStyle.FixedSingle;
                     tile.BackColor = Color.White;
                     tile.Margin = new Padding(5);
@@ -62,6 +60,7 @@ namespace PelreNor.UserControls
             {
                 flowZones.Controls[i].Tag = zones[i];
                 flowZones.Controls[i].Text = zones[i].GetStateText(false).Trim();
+                flowZones.Controls[i].Height = Math.Max(60, TextRenderer.MeasureText(flowZones.Controls[i].Text, flowZones.Controls[i].Font).Height + 8);
             }
 
             IsDraw = true;

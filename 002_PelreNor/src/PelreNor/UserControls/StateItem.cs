@@ -1,6 +1,8 @@
 /*
- * One line of the panel's fault list on the state page: the name of the checked item.
+ * One line of the panel's fault list on the state page: the name of the checked item, red while
+ * it is faulty.
  */
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace PelreNor.UserControls
@@ -16,6 +18,14 @@ namespace PelreNor.UserControls
         {
             get { return labName.Text; }
             set { labName.Text = value; }
+        }
+
+        /// <summary>
+        /// A faulty item shows its name in red.
+        /// </summary>
+        public bool Fault
+        {
+            set { labName.ForeColor = value ? Color.Red : SystemColors.ControlText; }
         }
     }
 }

@@ -23,6 +23,11 @@ namespace PelreNor.UserControls.TableRulesModem
        /// </summary>
        Link link;
 
+       public Link CurrentLink
+       {
+           get { return link; }
+       }
+
        bool[] maskInterfice = new bool[4];
 
         public delegate void isValidD(bool valid);
@@ -104,6 +109,7 @@ namespace PelreNor.UserControls.TableRulesModem
 			// Items are added in enum order, so i is also the combo index. Selecting the entry
 			// equal to link.Interfice raises the selection-changed handler.
 			List<Link.LinkType> list = Enum.GetValues(enumLinkTypes).OfType<Link.LinkType>().ToList();
+			cbInterfice.Items.Clear();
 			for (int i = 0; i < list.Count; i++)
 			{
 				cbInterfice.Items.Add(new NV(LibrarySYRETIA.Classes.Extended.GetDescription(list[i]), (int)list[i]));
@@ -129,8 +135,7 @@ namespace PelreNor.UserControls.TableRulesModem
 				case Link.LinkType.AP:
                 panelText.Visible = true;
                 panelText.BringToFront();
-                tbipAddress.Text = link.Pcn.Address;
-                tbPort.Text = link.Pcn.Port.ToString();
+				tbAddress.Text = link.Pcn.Address;
                 break;
 
 				case Link.LinkType.PCPC:
@@ -139,7 +144,8 @@ namespace PelreNor.UserControls.TableRulesModem
 				case Link.LinkType.Modem:
 				panelIp.Visible = true;
 				panelIp.BringToFront();
-				tbAddress.Text = link.Pcn.Address;
+                tbipAddress.Text = link.Pcn.Address;
+                tbPort.Text = link.Pcn.Port.ToString();
 				break;
             }
         }
@@ -235,6 +241,14 @@ namespace PelreNor.UserControls.TableRulesModem
             if (link == null)
                 return;
             link.Pcn.Address = tbipAddress.Text;
+            isValidControl();
+        }
+
+        private void tbAddress_TextChanged(object sender, EventArgs e)
+        {
+            if (link == null)
+                return;
+            link.Pcn.Address = tbAddress.Text;
             isValidControl();
         }
 

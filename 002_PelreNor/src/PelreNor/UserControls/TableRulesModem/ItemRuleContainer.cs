@@ -1,8 +1,8 @@
 /*
  * Stacks ItemRule rows down a scrolling panel: one per Link in the list given to DrawForm, plus a
  * trailing empty row while there are fewer than 20. The list is kept by reference and returned by
- * Links. Each row's events come back here. Adding resets every row and appends a new empty row,
- * and deleting removes the row and re-stacks the rest.
+ * Links. Each row's events come back here. Adding puts the row's new Link in the list and appends
+ * a new empty row, and deleting removes the row and its Link and re-stacks the rest.
  */
 using libObjects;
 using PelreNor.Properties;
@@ -118,6 +118,7 @@ namespace PelreNor.UserControls.TableRulesModem
         void Item_DeleteItem(Control item)
         {
             panelContent.Controls.Remove(item);
+            listLink.Remove(((ItemRule)item).CurrentLink);
             int i = 0;
             foreach (Control cont in panelContent.Controls)
             {
@@ -131,9 +132,8 @@ namespace PelreNor.UserControls.TableRulesModem
 
         void Item_ApplyLink(object sender, EventArgs e)
         {
-            // Every row's Link is reset through LiveLike before one empty row is appended at the
-            // bottom.
-            LiveAllItems();
+            // The row's new Link joins the list before one empty row is appended at the bottom.
+            listLink.Add(((ItemRule)sender).CurrentLink);
             AddItem(null);
         }    
         private void Item_isValid(bool valid)
