@@ -2,7 +2,8 @@
  * The main window: one tab page per screen of the program, and the commands that read the
  * panel's configuration, write it back and open the journal. The constructor gives StaticData
  * its USB manager before any control is built; the other shared data keep StaticData's own
- * values. Blocks read from the panel come back on the USB thread and are drawn on the window's.
+ * values. Blocks read from the panel come back on the USB thread and are decoded and drawn on
+ * the window's.
  */
 using libObjects;
 using System;
@@ -40,6 +41,7 @@ namespace PelreNor
             BuildRelePage();
             BuildLinksPage();
             BuildZonesPages();
+            BuildDevicesPages();
 
             Text = StaticData.NameProgramm;
         }
@@ -72,16 +74,19 @@ namespace PelreNor
             switch (block.TypeBlock)
             {
                 case EnTypeBlock.A8:
-                    StatePribor state = new StatePribor(data);
-                    StaticData.Pribor.ModePribor = state.ModePribor;
-                    InvokeForm(() => us1State.DrawFormState(state));
+                    InvokeForm(() =>
+                    {
+                        StatePribor state = new StatePribor(data);
+                        StaticData.Pribor.ModePribor = state.ModePribor;
+                        us1State.DrawFormState(state);
+                    });
                     break;
                 case EnTypeBlock.A16:
                     dataTechno = data;
                     break;
                 case EnTypeBlock.A10:
-                    StateModem modem = new StateModem(data, dataTechno);
-                    InvokeForm(() => us1State.DrawFormStateModems(modem));
+                    byte[] techno = dataTechno;
+                    InvokeForm(() => us1State.DrawFormStateModems(new StateModem(data, techno)));
                     break;
             }
         }
