@@ -2,7 +2,8 @@
  * Stand-in for the third-party USB HID library (namespace UsbLibrary) that the program's USB
  * manager uses; only the members the manager calls. There is no USB here: the one device this
  * port finds is the panel stand-in (PanelStandIn), present when the setting PELRENOR_PANEL names
- * its data file. Reports sent to it are answered on a worker thread, as a HID read thread would.
+ * its data file. Reports sent to it are answered on a worker thread, as a HID read thread would,
+ * one report interval (Interval ms) after they were sent.
  */
 using System;
 using System.Threading;
@@ -50,6 +51,8 @@ namespace UsbLibrary
 
     public class SpecifiedDevice
     {
+        public const int Interval = 10;
+
         private readonly UsbHidPort port;
         private readonly PanelStandIn panel;
 
@@ -63,6 +66,7 @@ namespace UsbLibrary
         {
             ThreadPool.QueueUserWorkItem(_ =>
             {
+                Thread.Sleep(Interval);
                 byte[] answer = panel.Answer(data);
                 if (answer != null)
                     port.Recieved(answer);

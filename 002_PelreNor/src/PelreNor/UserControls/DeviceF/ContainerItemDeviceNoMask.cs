@@ -216,7 +216,7 @@ namespace PelreNor.UserControls.DeviceF
             if (ClickItem != null) {
                 ClickItem(null);
             }
-            StaticData.Events.WriteVisible("Key");
+            StaticData.Events.WriteVisible("Zone");
 
             // Only this device's bit is set in the mask.
             byte [] mask = new byte[9];

@@ -274,13 +274,15 @@ namespace PelreNor.UserControls.TableRulesModem
         }
 
         /// <summary>
-        /// Same steps as LiveLike, then ApplyLink lets the container react.
+        /// Same steps as LiveLike, then the interface list shows the new Link's interface (which
+        /// fills its address fields) and ApplyLink lets the container react.
         /// </summary>
         private void btAdd_Click(object sender, EventArgs e)
         {
             link = new Link();
             DefaultValues();
             SetPanelSettOrEmpty();
+            cbInterfice.SelectedIndex = (int)link.Interfice;
             if (ApplyLink != null)
                 ApplyLink(this, new EventArgs());
         }

@@ -416,6 +416,7 @@ namespace Vektor201.MyControls.KeyList
                     x.VisibleItem = true;
                 }
                 else x.VisibleItem = false;
+                x.ReDrawItem();
             }
             SetVisibleNoItems();
             if (ChangeSelectItem != null) ChangeSelectItem();

@@ -23,8 +23,7 @@ namespace Vektor201.MyControls.ReleList
         private BlockExtension Block;
 
         /// <summary>
-        /// The relay being edited. Its fields change only in SaveData, in
-        /// chbTimeWork_CheckedChanged (which can set TimeWork to 1) and in
+        /// The relay being edited. Its fields change only in SaveData and in
         /// cbRefToZone_CheckedChanged.
         /// </summary>
         public ChannelConnect CurrentRele { get; set; }
@@ -220,11 +219,8 @@ namespace Vektor201.MyControls.ReleList
             {
                 panelTimeWork.Enabled = true;
 
-                if (CurrentRele.TimeWork == 0)
-                {
-                    CurrentRele.TimeWork = 1;
-                    SetValuesTime(CurrentRele.TimeWork, cbTimeWorkKKHour, cbTimeWorkKKMin, cbTimeWorkKKSec);
-                }
+                if (GetValuesTime(cbTimeWorkKKHour, cbTimeWorkKKMin, cbTimeWorkKKSec) == 0)
+                    SetValuesTime(1, cbTimeWorkKKHour, cbTimeWorkKKMin, cbTimeWorkKKSec);
             }
             else
             {

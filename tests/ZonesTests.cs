@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using libObjects;
+using PelreNor;
+using PelreNor.FormIntegrated;
+using Vektor201.MyControls.PanelZone;
+using Vektor201.MyControls.TakticaPanel;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The zones and tactics pages of the main window against the panel stand-in.
+    /// </summary>
+    [Collection("StaticData")]
+    public class ZonesTests
+    {
+        static IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T t)
+                    yield return t;
+                foreach (T inner in All<T>(c))
+                    yield return inner;
+            }
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        static void Pump()
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Opens the main window on the data file at the page and reads the configuration.
+        /// </summary>
+        static Form1 Open(string file, string page)
+        {
+            Panel.Open(file);
+            Form1 form = new Form1();
+            // The page is open before the window shows, so the state page never starts polling.
+            Find<TabControl>(form, "tabMain").SelectedTab = Find<TabPage>(form, page);
+            form.Show();
+            Panel.Wait("Read", () => Click(Find<Button>(form, "btRead")));
+            Pump();
+            return form;
+        }
+
+        static void Write(Form1 form)
+        {
+            Button write = Find<Button>(form, "btWrite");
+            Assert.True(write.Enabled);
+            Panel.Wait("Write", () => Click(write));
+        }
+
+        /// <summary>
+        /// Bytes of block code in the data file.
+        /// </summary>
+        static byte[] Block(string file, string code)
+        {
+            string line = File.ReadAllLines(file).First(x => x.StartsWith("block " + code + " "));
+            return line.Split(' ').Skip(2).Select(x => byte.Parse(x, NumberStyles.HexNumber)).ToArray();
+        }
+
+        static byte[] ZoneBytes(string file, int number)
+        {
+            return Block(file, "01").Skip((number - 1) * 3).Take(3).ToArray();
+        }
+
+        static string ZoneName(string file, int number)
+        {
+            return Func.cropExtraSimbol(Func.AsciiArrayToString(Block(file, "0C").Skip((16 + number - 1) * 16).Take(16).ToArray()));
+        }
+
+        static usZoneBlockV2 Tile(Form1 form, int number)
+        {
+            return All<usZoneBlockV2>(form).First(x => x.Zone.NummLine == number);
+        }
+
+        [Fact]
+        public void ZonesPageEditIsWrittenAndReadBack()
+        {
+            string file = Panel.Start();
+            using (Form1 form = Open(file, "tpZones"))
+            {
+                Assert.Equal("Зона оповещения", Find<Label>(Tile(form, StaticData.CountZone), "labNumber").Text);
+                usZoneBlockV2 tile = Tile(form, 1);
+                Find<TextBox>(tile, "tbName").Text = "Гараж";
+                Find<RadioButton>(tile, "rbDelSet96").Checked = true;
+                Find<CheckBox>(tile, "chDelSir").Checked = true;
+                Find<CheckBox>(tile, "chDelIn").Checked = true;
+                Find<CheckBox>(tile, "chSilent").Checked = true;
+                Find<CheckBox>(tile, "chNotmSecury").Checked = false;
+                Pump();
+                Write(form);
+            }
+            // Address line, DelSet 3; Silent, DelSir; DelIn.
+            Assert.Equal(new byte[] { 0x35, 0xA0, 0x02 }, ZoneBytes(file, 1));
+            Assert.Equal("Гараж", ZoneName(file, 1));
+
+            using (Form1 form = Open(file, "tpZones"))
+            {
+                usZoneBlockV2 tile = Tile(form, 1);
+                Assert.Equal("Гараж", Find<TextBox>(tile, "tbName").Text);
+                Assert.True(Find<RadioButton>(tile, "rbDelSet96").Checked);
+                Assert.True(Find<CheckBox>(tile, "chDelIn").Checked);
+                Assert.True(Find<CheckBox>(tile, "chSilent").Checked);
+                Assert.False(Find<CheckBox>(tile, "chNotmSecury").Checked);
+            }
+        }
+
+        /// <summary>
+        /// Chooses zone 1 in the grid of the tactics page and starts its edit.
+        /// </summary>
+        static UsTakticaPanel EditZone1(Form1 form)
+        {
+            Click(All<UsPanelZoneItem>(form).First(x => x.CurrentZone.NummLine == 1));
+            Click(Find<Button>(form, "btMoveDevice"));
+            UsTakticaPanel panel = All<UsTakticaPanel>(form).First();
+            Assert.Equal(1, panel.CurrentZone.NummLine);
+            Find<CheckBox>(panel, "chDelSir").Checked = true;
+            Find<RadioButton>(panel, "rbDelAlarm45").Checked = true;
+            Find<RadioButton>(panel, "rbDelSet64").Checked = true;
+            Find<CheckBox>(panel, "chSilent").Checked = true;
+            return panel;
+        }
+
+        [Fact]
+        public void TacticsEditIsWrittenAndReadBack()
+        {
+            string file = Panel.Start();
+            using (Form1 form = Open(file, "tpTactics"))
+            {
+                EditZone1(form);
+                Click(Find<Button>(form, "btOk"));
+                Pump();
+                Write(form);
+            }
+            // Address line, DelSet 2; NotmSecury, Silent, DelSir; DelIn, DelAlarm 2.
+            Assert.Equal(new byte[] { 0x25, 0xA1, 0x0A }, ZoneBytes(file, 1));
+
+            using (Form1 form = Open(file, "tpTactics"))
+            {
+                Click(All<UsPanelZoneItem>(form).First(x => x.CurrentZone.NummLine == 1));
+                UsTakticaPanel panel = All<UsTakticaPanel>(form).First();
+                Assert.True(Find<RadioButton>(panel, "rbDelAlarm45").Checked);
+                Assert.True(Find<RadioButton>(panel, "rbDelSet64").Checked);
+                Assert.True(Find<CheckBox>(panel, "chSilent").Checked);
+            }
+        }
+
+        [Fact]
+        public void TacticsCancelLeavesTheZoneUnchanged()
+        {
+            string file = Panel.Start();
+            using (Form1 form = Open(file, "tpTactics"))
+            {
+                UsTakticaPanel panel = EditZone1(form);
+                Click(Find<Button>(form, "btCancel"));
+                Pump();
+                Zone zone = StaticData.Pribor.Zones[0];
+                Assert.Equal(new[] { 1, 0, 0, 0 }, new[] { zone.DelSet, zone.DelSir, zone.DelAlarm, zone.Silent });
+                Assert.True(Find<RadioButton>(panel, "rbDelSet32").Checked);
+                Assert.False(Find<CheckBox>(panel, "chSilent").Checked);
+                Assert.False(Find<Button>(form, "btWrite").Enabled);
+            }
+        }
+    }
+}
