@@ -110,12 +110,15 @@ namespace Tests
                 Find<CheckBox>(tile, "chDelIn").Checked = true;
                 Find<CheckBox>(tile, "chSilent").Checked = true;
                 Find<CheckBox>(tile, "chNotmSecury").Checked = false;
+                Click(Find<Control>(All<PelreNor.UserControls.usZone>(form).First(x => x._indexZone == 1), "panelSilent"));
                 Pump();
                 Write(form);
             }
             // Address line, DelSet 3; Silent, DelSir; DelIn.
             Assert.Equal(new byte[] { 0x35, 0xA0, 0x02 }, ZoneBytes(file, 1));
             Assert.Equal("Гараж", ZoneName(file, 1));
+            // Zone 2 through its row: Silent.
+            Assert.Equal(0x20, ZoneBytes(file, 2)[1]);
 
             using (Form1 form = Open(file, "tpZones"))
             {
