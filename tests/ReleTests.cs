@@ -40,7 +40,7 @@ namespace Tests
                 }
             };
             answer.Start();
-            Ui.Click(Find<Button>(form, "btRead"));
+            Ui.Click(Ui.Find<Button>(form, "btRead"));
             Assert.True(Ui.Until(() => Ui.All<UsItemReleList>(page).Any() && Ui.All<ItemRule>(form).Count() == 3));
         }
 
@@ -48,11 +48,6 @@ namespace Tests
         {
             answer.Dispose();
             form.Dispose();
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
         }
 
         ContentBlock Header { get { return Ui.All<ContentBlock>(page).First(); } }
@@ -69,7 +64,7 @@ namespace Tests
 
         void Write()
         {
-            Panel.Wait("Write", () => Ui.Click(Find<Button>(form, "btWrite")));
+            Panel.Wait("Write", () => Ui.Click(Ui.Find<Button>(form, "btWrite")));
         }
 
         void ReadAgain()
@@ -84,14 +79,14 @@ namespace Tests
             UsItemReleList rele = Rele(0);
             Ui.Click(rele);
             Assert.Equal(3, Ui.All<UsPanelZone>(page).First().GetSelectMaskZone()[0]);
-            Ui.Click(Find<Button>(Header, "btMoveDevice"));
-            ComboBox type = Find<ComboBox>(rele, "cbType");
+            Ui.Click(Ui.Find<Button>(Header, "btMoveDevice"));
+            ComboBox type = Ui.Find<ComboBox>(rele, "cbType");
             type.SelectedIndex = type.Items.Cast<NV>().ToList().FindIndex(x => x.value == (int)ChannelConnect.EnTypeChannelCommunication.ZoneSostVnoman);
-            Find<CheckBox>(rele, "chbDelayStartKK").Checked = true;
-            Find<ComboBox>(rele, "cbDelayStartKKSec").SelectedIndex = 5;
-            Find<ComboBox>(rele, "cbTimeWorkKKMin").SelectedIndex = 2;
+            Ui.Find<CheckBox>(rele, "chbDelayStartKK").Checked = true;
+            Ui.Find<ComboBox>(rele, "cbDelayStartKKSec").SelectedIndex = 5;
+            Ui.Find<ComboBox>(rele, "cbTimeWorkKKMin").SelectedIndex = 2;
             Zone(3);
-            Ui.Click(Find<Button>(Header, "btOk"));
+            Ui.Click(Ui.Find<Button>(Header, "btOk"));
             Write();
             Assert.Contains(" 15 07 00 00 05 00 96 00 03 00 00 00 0A 00 ", File.ReadAllText(file));
 
@@ -105,16 +100,16 @@ namespace Tests
         public void SaveWantsAZoneForAZoneBoundRelay()
         {
             UsItemReleList rele = Rele(1);
-            Ui.Click(Find<Button>(Header, "btMoveDevice"));
+            Ui.Click(Ui.Find<Button>(Header, "btMoveDevice"));
             Ui.Click(rele);
-            Find<RadioButton>(rele, "rbZone").Checked = true;
-            Ui.Click(Find<Button>(Header, "btOk"));
+            Ui.Find<RadioButton>(rele, "rbZone").Checked = true;
+            Ui.Click(Ui.Find<Button>(Header, "btOk"));
             Assert.True(Ui.Until(() => boxes == 1));
             Assert.True(Header.IsEditControl());
             Assert.False(StaticData.Pribor.Channels[1].RefToZone);
 
             Zone(4);
-            Ui.Click(Find<Button>(Header, "btOk"));
+            Ui.Click(Ui.Find<Button>(Header, "btOk"));
             Assert.False(Header.IsEditControl());
             Assert.True(StaticData.Pribor.Channels[1].RefToZone);
             Assert.Equal(8, StaticData.Pribor.Channels[1].MaskZone[0]);
@@ -125,16 +120,16 @@ namespace Tests
         public void CancelDropsFactorySettingsAndOkKeepsThem()
         {
             Action factory = () => typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(Find<LinkLabel>(Header, "llSetDefaultSettings"), new object[] { new LinkLabelLinkClickedEventArgs(null) });
-            Ui.Click(Find<Button>(Header, "btMoveDevice"));
+                .Invoke(Ui.Find<LinkLabel>(Header, "llSetDefaultSettings"), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+            Ui.Click(Ui.Find<Button>(Header, "btMoveDevice"));
             factory();
-            Ui.Click(Find<Button>(Header, "btCancel"));
+            Ui.Click(Ui.Find<Button>(Header, "btCancel"));
             Assert.True(StaticData.Pribor.Channels[0].RefToZone);
             Assert.Equal(new[] { 30, 10 }, new[] { StaticData.Pribor.Channels[0].TimeWork, StaticData.Pribor.Channels[1].Delay });
 
-            Ui.Click(Find<Button>(Header, "btMoveDevice"));
+            Ui.Click(Ui.Find<Button>(Header, "btMoveDevice"));
             factory();
-            Ui.Click(Find<Button>(Header, "btOk"));
+            Ui.Click(Ui.Find<Button>(Header, "btOk"));
             Write();
             Assert.Contains(" 04 00 00 00 00 00 00 00 03 00 00 00 00 00 00 00 06 00 00 00 00 00 00 00 08 00 ", File.ReadAllText(file));
         }
@@ -142,10 +137,10 @@ namespace Tests
         [Fact]
         public void DeletedBlockIsWrittenAndThePanelsOwnStays()
         {
-            Ui.Click(Find<Button>(Header, "btDelDevice"));
+            Ui.Click(Ui.Find<Button>(Header, "btDelDevice"));
             Assert.True(Ui.Until(() => boxes == 1));
             Ui.Click(Ui.All<UsBlockItemRele>(page).First(x => x.CurrentBlock.Address == 43));
-            Ui.Click(Find<Button>(Header, "btDelDevice"));
+            Ui.Click(Ui.Find<Button>(Header, "btDelDevice"));
             Assert.False(Ui.All<UsBlockItemRele>(page).Single(x => x.CurrentBlock.Address == 43).Visible);
             Write();
             Assert.Contains("block 06 09 00 00 00 01 01 01 01 09 2A 00 00 11 22 33 44 09 2B 00 00 00 00 00 00 ", File.ReadAllText(file));
@@ -155,16 +150,16 @@ namespace Tests
         public void LinkRulesAreAddedEditedDeletedWrittenAndReadBack()
         {
             ItemRule added = Ui.All<ItemRule>(form).Last();
-            Ui.Click(Find<Button>(added, "btAdd"));
-            Assert.Equal("Modem", Find<ComboBox>(added, "cbInterfice").Text);
-            Find<TextBox>(added, "tbipAddress").Text = "10.0.0.5";
-            Find<TextBox>(added, "tbPort").Text = "5000";
-            Find<ComboBox>(added, "cbInterval").SelectedIndex = 15;
+            Ui.Click(Ui.Find<Button>(added, "btAdd"));
+            Assert.Equal("Modem", Ui.Find<ComboBox>(added, "cbInterfice").Text);
+            Ui.Find<TextBox>(added, "tbipAddress").Text = "10.0.0.5";
+            Ui.Find<TextBox>(added, "tbPort").Text = "5000";
+            Ui.Find<ComboBox>(added, "cbInterval").SelectedIndex = 15;
             ItemRule ppk = Ui.All<ItemRule>(form).ElementAt(1);
-            Find<TextBox>(ppk, "tbAddress").Text = "34";
+            Ui.Find<TextBox>(ppk, "tbAddress").Text = "34";
             ppk.ChangeMaskInterfice(new bool[4]);
-            Assert.Equal(8, Find<ComboBox>(ppk, "cbInterfice").Items.Count);
-            Ui.Click(Find<Button>(Ui.All<ItemRule>(form).First(), "btDel"));
+            Assert.Equal(8, Ui.Find<ComboBox>(ppk, "cbInterfice").Items.Count);
+            Ui.Click(Ui.Find<Button>(Ui.All<ItemRule>(form).First(), "btDel"));
             Assert.Equal(new[] { 2, 3 }, new[] { StaticData.Pribor.Links.Count, Ui.All<ItemRule>(form).Count() });
             Write();
             Assert.Contains("block 03 00 00 00 3C 33 34 00 00 00 00 00 00 00 00 00 00 00 00 00 00 06 88 13 14 31 30 2E 30 2E 30 2E 35 00 00 00 00 00 00 00 00 FF ", File.ReadAllText(file));

@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using libObjects;
 using PelreNor;
@@ -20,27 +18,6 @@ namespace Tests
     [Collection("StaticData")]
     public class ZonesTests
     {
-        static IEnumerable<T> All<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T t)
-                    yield return t;
-                foreach (T inner in All<T>(c))
-                    yield return inner;
-            }
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
         static void Pump()
         {
             for (int i = 0; i < 20; i++)
@@ -58,18 +35,18 @@ namespace Tests
             Panel.Open(file);
             Form1 form = new Form1();
             // The page is open before the window shows, so the state page never starts polling.
-            Find<TabControl>(form, "tabMain").SelectedTab = Find<TabPage>(form, page);
+            Ui.Find<TabControl>(form, "tabMain").SelectedTab = Ui.Find<TabPage>(form, page);
             form.Show();
-            Panel.Wait("Read", () => Click(Find<Button>(form, "btRead")));
+            Panel.Wait("Read", () => Ui.Click(Ui.Find<Button>(form, "btRead")));
             Pump();
             return form;
         }
 
         static void Write(Form1 form)
         {
-            Button write = Find<Button>(form, "btWrite");
+            Button write = Ui.Find<Button>(form, "btWrite");
             Assert.True(write.Enabled);
-            Panel.Wait("Write", () => Click(write));
+            Panel.Wait("Write", () => Ui.Click(write));
         }
 
         /// <summary>
@@ -93,7 +70,7 @@ namespace Tests
 
         static usZoneBlockV2 Tile(Form1 form, int number)
         {
-            return All<usZoneBlockV2>(form).First(x => x.Zone.NummLine == number);
+            return Ui.All<usZoneBlockV2>(form).First(x => x.Zone.NummLine == number);
         }
 
         [Fact]
@@ -102,15 +79,15 @@ namespace Tests
             string file = Panel.Start();
             using (Form1 form = Open(file, "tpZones"))
             {
-                Assert.Equal("Зона оповещения", Find<Label>(Tile(form, StaticData.CountZone), "labNumber").Text);
+                Assert.Equal("Зона оповещения", Ui.Find<Label>(Tile(form, StaticData.CountZone), "labNumber").Text);
                 usZoneBlockV2 tile = Tile(form, 1);
-                Find<TextBox>(tile, "tbName").Text = "Гараж";
-                Find<RadioButton>(tile, "rbDelSet96").Checked = true;
-                Find<CheckBox>(tile, "chDelSir").Checked = true;
-                Find<CheckBox>(tile, "chDelIn").Checked = true;
-                Find<CheckBox>(tile, "chSilent").Checked = true;
-                Find<CheckBox>(tile, "chNotmSecury").Checked = false;
-                Click(Find<Control>(All<PelreNor.UserControls.usZone>(form).First(x => x._indexZone == 1), "panelSilent"));
+                Ui.Find<TextBox>(tile, "tbName").Text = "Гараж";
+                Ui.Find<RadioButton>(tile, "rbDelSet96").Checked = true;
+                Ui.Find<CheckBox>(tile, "chDelSir").Checked = true;
+                Ui.Find<CheckBox>(tile, "chDelIn").Checked = true;
+                Ui.Find<CheckBox>(tile, "chSilent").Checked = true;
+                Ui.Find<CheckBox>(tile, "chNotmSecury").Checked = false;
+                Ui.Click(Ui.Find<Control>(Ui.All<PelreNor.UserControls.usZone>(form).First(x => x._indexZone == 1), "panelSilent"));
                 Pump();
                 Write(form);
             }
@@ -123,11 +100,11 @@ namespace Tests
             using (Form1 form = Open(file, "tpZones"))
             {
                 usZoneBlockV2 tile = Tile(form, 1);
-                Assert.Equal("Гараж", Find<TextBox>(tile, "tbName").Text);
-                Assert.True(Find<RadioButton>(tile, "rbDelSet96").Checked);
-                Assert.True(Find<CheckBox>(tile, "chDelIn").Checked);
-                Assert.True(Find<CheckBox>(tile, "chSilent").Checked);
-                Assert.False(Find<CheckBox>(tile, "chNotmSecury").Checked);
+                Assert.Equal("Гараж", Ui.Find<TextBox>(tile, "tbName").Text);
+                Assert.True(Ui.Find<RadioButton>(tile, "rbDelSet96").Checked);
+                Assert.True(Ui.Find<CheckBox>(tile, "chDelIn").Checked);
+                Assert.True(Ui.Find<CheckBox>(tile, "chSilent").Checked);
+                Assert.False(Ui.Find<CheckBox>(tile, "chNotmSecury").Checked);
             }
         }
 
@@ -136,14 +113,14 @@ namespace Tests
         /// </summary>
         static UsTakticaPanel EditZone1(Form1 form)
         {
-            Click(All<UsPanelZoneItem>(form).First(x => x.CurrentZone.NummLine == 1));
-            Click(Find<Button>(form, "btMoveDevice"));
-            UsTakticaPanel panel = All<UsTakticaPanel>(form).First();
+            Ui.Click(Ui.All<UsPanelZoneItem>(form).First(x => x.CurrentZone.NummLine == 1));
+            Ui.Click(Ui.Find<Button>(form, "btMoveDevice"));
+            UsTakticaPanel panel = Ui.All<UsTakticaPanel>(form).First();
             Assert.Equal(1, panel.CurrentZone.NummLine);
-            Find<CheckBox>(panel, "chDelSir").Checked = true;
-            Find<RadioButton>(panel, "rbDelAlarm45").Checked = true;
-            Find<RadioButton>(panel, "rbDelSet64").Checked = true;
-            Find<CheckBox>(panel, "chSilent").Checked = true;
+            Ui.Find<CheckBox>(panel, "chDelSir").Checked = true;
+            Ui.Find<RadioButton>(panel, "rbDelAlarm45").Checked = true;
+            Ui.Find<RadioButton>(panel, "rbDelSet64").Checked = true;
+            Ui.Find<CheckBox>(panel, "chSilent").Checked = true;
             return panel;
         }
 
@@ -154,7 +131,7 @@ namespace Tests
             using (Form1 form = Open(file, "tpTactics"))
             {
                 EditZone1(form);
-                Click(Find<Button>(form, "btOk"));
+                Ui.Click(Ui.Find<Button>(form, "btOk"));
                 Pump();
                 Write(form);
             }
@@ -163,11 +140,11 @@ namespace Tests
 
             using (Form1 form = Open(file, "tpTactics"))
             {
-                Click(All<UsPanelZoneItem>(form).First(x => x.CurrentZone.NummLine == 1));
-                UsTakticaPanel panel = All<UsTakticaPanel>(form).First();
-                Assert.True(Find<RadioButton>(panel, "rbDelAlarm45").Checked);
-                Assert.True(Find<RadioButton>(panel, "rbDelSet64").Checked);
-                Assert.True(Find<CheckBox>(panel, "chSilent").Checked);
+                Ui.Click(Ui.All<UsPanelZoneItem>(form).First(x => x.CurrentZone.NummLine == 1));
+                UsTakticaPanel panel = Ui.All<UsTakticaPanel>(form).First();
+                Assert.True(Ui.Find<RadioButton>(panel, "rbDelAlarm45").Checked);
+                Assert.True(Ui.Find<RadioButton>(panel, "rbDelSet64").Checked);
+                Assert.True(Ui.Find<CheckBox>(panel, "chSilent").Checked);
             }
         }
 
@@ -178,13 +155,13 @@ namespace Tests
             using (Form1 form = Open(file, "tpTactics"))
             {
                 UsTakticaPanel panel = EditZone1(form);
-                Click(Find<Button>(form, "btCancel"));
+                Ui.Click(Ui.Find<Button>(form, "btCancel"));
                 Pump();
                 Zone zone = StaticData.Pribor.Zones[0];
                 Assert.Equal(new[] { 1, 0, 0, 0 }, new[] { zone.DelSet, zone.DelSir, zone.DelAlarm, zone.Silent });
-                Assert.True(Find<RadioButton>(panel, "rbDelSet32").Checked);
-                Assert.False(Find<CheckBox>(panel, "chSilent").Checked);
-                Assert.False(Find<Button>(form, "btWrite").Enabled);
+                Assert.True(Ui.Find<RadioButton>(panel, "rbDelSet32").Checked);
+                Assert.False(Ui.Find<CheckBox>(panel, "chSilent").Checked);
+                Assert.False(Ui.Find<Button>(form, "btWrite").Enabled);
             }
         }
     }

@@ -131,15 +131,6 @@ namespace PelreNor
                     AskPanel(command);
             };
             StaticData.Usb.ReceivePacket += Usb_ReceivePacketDevices;
-            StaticData.Pribor.ReadBlock += (block, data) =>
-            {
-                if (block.TypeBlock == EnTypeBlock.A8)
-                    InvokeForm(() =>
-                    {
-                        if ((StaticData.Pribor.ModePribor == Pribor.EnModePribor.Service) != deviceNoMask.EnabledControld)
-                            DrawDevicesPage();
-                    });
-            };
             StaticData.Events.UnBlockFormEvent += part =>
             {
                 if (part == "Read")

@@ -4,8 +4,9 @@
  * into the zones, and each edit marks the zones for writing. The tactics page holds a header
  * block with an edit command, the zone grid and the tactics panel of the zone clicked in the
  * grid: edit unlocks the panel, OK saves it into the zone and marks it for writing, cancel draws
- * the zone again. Both pages are drawn again when a read of the configuration ends and when
- * their tab is opened, so that they show edits made on the other pages.
+ * the zone again. Both pages are drawn again when their tab is opened, so that they show edits
+ * made on the other pages, and when a read of the configuration ends; the zones page, whose
+ * tiles are many, only while it is open.
  */
 using libObjects;
 using PelreNor.FormIntegrated;
@@ -71,14 +72,14 @@ namespace PelreNor
                 EndEditTaktics();
             };
 
-            DrawZonesPage();
             DrawTakticsPage();
             StaticData.Events.UnBlockFormEvent += part =>
             {
                 if (part == "Read")
                     InvokeForm(() =>
                     {
-                        DrawZonesPage();
+                        if (tabMain.SelectedTab == tpZones)
+                            DrawZonesPage();
                         DrawTakticsPage();
                     });
             };

@@ -67,7 +67,8 @@ namespace PelreNor
         }
 
         /// <summary>
-        /// Status blocks feed the state page: A8 the panel's state, A10 and A16 the modems'.
+        /// Status blocks feed the state page: A8 the panel's state, A10 and A16 the modems'. A
+        /// change of the panel's mode draws the devices page anew.
         /// </summary>
         private void Pribor_ReadBlock(BlockSetting block, byte[] data)
         {
@@ -79,6 +80,8 @@ namespace PelreNor
                         StatePribor state = new StatePribor(data);
                         StaticData.Pribor.ModePribor = state.ModePribor;
                         us1State.DrawFormState(state);
+                        if ((state.ModePribor == Pribor.EnModePribor.Service) != deviceNoMask.EnabledControld)
+                            DrawDevicesPage();
                     });
                     break;
                 case EnTypeBlock.A16:
