@@ -286,6 +286,21 @@ namespace libObjects
         }
 
         /// <summary>
+        /// Text in the panel's one-byte code, cut or padded with NUL to a 16-byte field.
+        /// </summary>
+        private static byte[] GetTextField(string text)
+        {
+            byte[] field = Func.ToAsciiArray(text);
+            Array.Resize(ref field, SizeName);
+            return field;
+        }
+
+        private static string GetText(byte[] field)
+        {
+            return Func.cropExtraSimbol(Func.AsciiArrayToString(field));
+        }
+
+        /// <summary>
         /// Fills every object from the memory image.
         /// </summary>
         public void FillObjects()
@@ -331,7 +346,7 @@ namespace libObjects
             {
                 byte[] b = GetRecord(EnTypeBlock.TextField, IndexName(EnTypeBlock.SettRR, i), SizeName);
                 if (b != null)
-                    Devices[i].Name = Func.cropExtraSimbol(Func.AsciiArrayToString(b));
+                    Devices[i].Name = GetText(b);
             }
             BlockSetting blockScript = GetBlock(EnTypeBlock.SettScript);
             if (blockScript != null)
@@ -363,7 +378,7 @@ namespace libObjects
                         continue;
                     Link link = new Link { Interfice = (Link.LinkType)b[0], IntervalTime = b[3] };
                     link.Pcn.Port = BitConverter.ToUInt16(b, 1);
-                    link.Pcn.Address = Func.cropExtraSimbol(Func.AsciiArrayToString(b.Skip(4).ToArray()));
+                    link.Pcn.Address = GetText(b.Skip(4).ToArray());
                     Links.Add(link);
                 }
             }
@@ -411,9 +426,7 @@ namespace libObjects
                     byte[] b = GetRecord(EnTypeBlock.SettRR, i, SizeDevice);
                     if (b != null)
                         SetRecord(EnTypeBlock.SettRR, i, Devices[i].GetBytes(b, this));
-                    byte[] name = Func.ToAsciiArray(Devices[i].Name);
-                    Array.Resize(ref name, SizeName);
-                    SetRecord(EnTypeBlock.TextField, IndexName(EnTypeBlock.SettRR, i), name);
+                    SetRecord(EnTypeBlock.TextField, IndexName(EnTypeBlock.SettRR, i), GetTextField(Devices[i].Name));
                 }
                 blocks.AddRange(new[] { EnTypeBlock.SettZone, EnTypeBlock.SettRR, EnTypeBlock.TextField });
             }
@@ -437,9 +450,7 @@ namespace libObjects
                         b[0] = (byte)Links[i].Interfice;
                         Array.Copy(BitConverter.GetBytes((ushort)Links[i].Pcn.Port), 0, b, 1, 2);
                         b[3] = (byte)Links[i].IntervalTime;
-                        byte[] address = Func.ToAsciiArray(Links[i].Pcn.Address);
-                        Array.Resize(ref address, SizeName);
-                        Array.Copy(address, 0, b, 4, SizeName);
+                        Array.Copy(GetTextField(Links[i].Pcn.Address), 0, b, 4, SizeName);
                     }
                     SetRecord(EnTypeBlock.SettModemGen, i, b);
                 }
