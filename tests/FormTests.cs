@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using libObjects;
 using PelreNor;
+using PelreNor.DialogForm;
 using PelreNor.FormIntegrated;
 using Xunit;
 
@@ -81,6 +82,23 @@ namespace Tests
                 form.Show();
                 Func<string> zone1 = () => Ui.All<PelreNor.UserControls.StateBlockZone>(form).First().Controls[0].Controls.Cast<Control>().FirstOrDefault()?.Text ?? "";
                 Assert.True(Ui.Until(() => zone1().Contains("Тревога - Есть")), zone1());
+                // The journal shares the USB queue with the state page: its list shows after its
+                // own reads, and the state page follows the panel again once it is closed.
+                bool shown = false;
+                DateTime end = DateTime.Now.AddSeconds(10);
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        FJournal journal = Application.OpenForms.OfType<FJournal>().FirstOrDefault();
+                        shown = journal != null && Ui.Find<Control>(journal, "journalBlock1").Visible;
+                        if (journal != null && (shown || DateTime.Now > end))
+                            journal.Close();
+                    };
+                    timer.Start();
+                    Ui.Click(Ui.Find<Button>(form, "btJournal"));
+                }
+                Assert.True(shown);
                 File.WriteAllText(file, File.ReadAllText(file).Replace(" 02 10 00 00 02 00 00 00 ", " 02 00 00 00 02 00 00 00 "));
                 Assert.True(Ui.Until(() => !zone1().Contains("Тревога")), zone1());
             }

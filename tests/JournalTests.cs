@@ -81,7 +81,7 @@ namespace Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-            Assert.True(done());
+            Assert.True(done(), string.Join(",", Shown()));
         }
 
         void Click(string name)
@@ -91,15 +91,19 @@ namespace Tests
         }
 
         [Fact]
-        public void LastThenMoreReadsOlderEventsAfterTheTime()
+        public void LastNewerThenMoreReadEachEventOnceAfterTheTime()
         {
             Open(Journal(60));
-            Until(() => Shown().SequenceEqual(Enumerable.Range(10, 51).Reverse()));
+            Until(() => Shown().SequenceEqual(Enumerable.Range(11, 50).Reverse()));
+            Find<Label>("labDateTime").Text = "";
             Click("btGetTimeInPribor");
-            Until(() => StaticData.Usb.CountQueue == 0);
-            Thread.Sleep(300);
+            Until(() => Find<Label>("labDateTime").Text != "");
+            Thread.Sleep(1100);
+            File.AppendAllText(file, Rec(61));
+            Click("btLastLast");
+            Until(() => Shown().SequenceEqual(Enumerable.Range(11, 51).Reverse()));
             Click("btMoreDownload");
-            Until(() => Shown().SequenceEqual(Enumerable.Range(1, 60).Reverse()));
+            Until(() => Shown().SequenceEqual(Enumerable.Range(1, 61).Reverse()));
             form.Close();
         }
 
@@ -124,6 +128,8 @@ namespace Tests
             Find<DateTimePicker>("dtpRight").Value = Day.AddDays(3);
             Click("btFindInterval");
             Until(() => Shown().SequenceEqual(new[] { 3, 4 }));
+            Assert.Equal(new[] { 2, 3 }, Find<ListView>("lvZone").Items.Cast<ListViewItem>().Select(x => (int)x.Tag));
+            Assert.Equal(new[] { 2, 3 }, Find<ListView>("lvDevices").Items.Cast<ListViewItem>().Select(x => (int)x.Tag));
             Find<DateTimePicker>("dtpRight").Value = Day.AddDays(10);
             Find<DateTimePicker>("dtpLeft").Value = Day.AddDays(5);
             Click("btFindInterval");
@@ -164,8 +170,9 @@ namespace Tests
             StaticData.Logging = true;
             Open(Journal(3));
             StaticData.Logging = false;
+            Until(() => Shown().Count == 3);
             Click("btClearJournal");
-            Until(() => !File.ReadAllText(file).Contains("journal"));
+            Until(() => !File.ReadAllText(file).Contains("journal") && Shown().Count == 0);
             form.Close();
         }
 

@@ -143,6 +143,18 @@ namespace libObjects
         public void Connect(UsbManager usb)
         {
             usb.ReceivePacket += Usb_ReceivePacket;
+            usb.QueueCleared += Usb_QueueCleared;
+        }
+
+        /// <summary>
+        /// Forgets the reads whose packets the USB manager dropped, so that they are asked again.
+        /// </summary>
+        private void Usb_QueueCleared()
+        {
+            lock (pendingRead)
+                pendingRead.Clear();
+            lock (waitTable)
+                waitTable.Clear();
         }
 
         public BlockSetting GetBlock(EnTypeBlock type)

@@ -1,10 +1,12 @@
 /*
  * The program's shared state: the current configuration of the panel, the USB manager that talks
  * to it, the panel's zone and device counts, the colours of the screens and the notifications of
- * ClassEvent. Every member has its value before the first control is built.
+ * ClassEvent. Every member has its value before the first control is built; Logging comes from
+ * the program's settings.
  */
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using UsbHidSYRETIA;
 
@@ -29,7 +31,11 @@ namespace libObjects
 
         public static ClassEvent Events = new ClassEvent();
 
-        public static bool Logging;
+        /// <summary>
+        /// The program's setting Logging (appSettings of PelreNor.exe.config); shows the journal's
+        /// erase button.
+        /// </summary>
+        public static bool Logging = Convert.ToBoolean(ConfigurationManager.AppSettings["Logging"]);
 
         public static Random r = new Random();
 

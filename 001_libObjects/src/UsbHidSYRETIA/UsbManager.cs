@@ -7,6 +7,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using UsbLibrary;
 
@@ -22,13 +23,24 @@ namespace UsbHidSYRETIA
         public event ReceivePacketD ReceivePacket;
 
         /// <summary>
+        /// Raised when ClearQueue drops the queued packets.
+        /// </summary>
+        public event Action QueueCleared;
+
+        /// <summary>
         /// When set, only a reply of the request's own type answers it.
         /// </summary>
         public bool TestPacket { get; set; } = true;
 
         public bool IsConnected { get { return port.SpecifiedDevice != null; } }
 
-        public int CountQueue { get { lock (queue) return queue.Count; } }
+        /// <summary>
+        /// Number of queued packets of one type.
+        /// </summary>
+        public int CountQueue(UsbPacket.EnTypePacket typePacket)
+        {
+            lock (queue) return queue.Count(x => x.TypePacket == typePacket);
+        }
 
         private readonly UsbHidPort port = new UsbHidPort();
         private readonly List<UsbPacket> queue = new List<UsbPacket>();
@@ -66,6 +78,7 @@ namespace UsbHidSYRETIA
         public void ClearQueue()
         {
             lock (queue) queue.Clear();
+            QueueCleared?.Invoke();
         }
 
         public void SendStop()

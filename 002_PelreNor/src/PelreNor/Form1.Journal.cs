@@ -26,6 +26,8 @@ namespace PelreNor
                 form.CloseForm += () => journal = null;
                 form.ShowDialog(this);
             }
+            // The journal empties the USB queue, the state page's reads too: they are asked again.
+            us1State.LoadDataStatePriboe();
         }
 
         private void Usb_ReceivePacketJournal(UsbPacket request, UsbPacket reply)
@@ -38,7 +40,8 @@ namespace PelreNor
         /// <summary>
         /// Hands one reply of the panel to the journal window, on its thread: the time to SetTime,
         /// the journal info to InvokLastPacket, one event to InvokePacket, then the progress of the
-        /// queue; setting the time and erasing the journal show their result.
+        /// journal's own commands (the Pribor packets) in the queue; setting the time and erasing
+        /// the journal show their result.
         /// </summary>
         public static void RouteJournalReply(FJournal form, UsbPacket request, UsbPacket reply)
         {
@@ -71,7 +74,7 @@ namespace PelreNor
                     default:
                         return;
                 }
-                int count = StaticData.Usb.CountQueue;
+                int count = StaticData.Usb.CountQueue(UsbPacket.EnTypePacket.Pribor);
                 int percent = StaticData.CountCMDforPercent > 0 ? 100 - 100 * count / StaticData.CountCMDforPercent : 100;
                 form.ProgressUpdate(Math.Max(0, Math.Min(100, percent)), count > 0);
             }));

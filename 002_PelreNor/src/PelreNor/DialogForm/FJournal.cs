@@ -4,7 +4,7 @@
  * giving the newest event number), InvokePacket (one event per JOURNAL_READ_ONE) and SetTime.
  * CountEventBtClick holds the current mode. A positive value is a batch size counted back from the
  * newest event, -1 fetches events newer than those held, -2 bisects for the start day, -3 walks
- * back to that day's first event and -4 reads forward until the end day is passed. Read events
+ * back to that day's first event and -4 reads forward until the end day is passed. Events kept
  * collect in listItems and widen MaskFilterZone and MaskFilterDevice, and DrawListItems rebuilds
  * the filter lists from those masks before handing listItems to the journal block. On load the
  * form polls the device clock every second, and the first time reply starts a read of the last 50
@@ -370,7 +370,8 @@ namespace PelreNor.DialogForm
 
         private void btClearJournal_Click(object sender, EventArgs e)
         {
-            // The erase command is queued only after the user confirms with Yes.
+            // The erase command is queued only after the user confirms with Yes; the last events
+            // are then read again, so that the list shows the emptied journal.
             if (MessageBox.Show("Уверен?", "Отчистка журнала", MessageBoxButtons.YesNo)
                 == DialogResult.Yes)
             {
@@ -379,6 +380,7 @@ namespace PelreNor.DialogForm
                 StaticData.Usb.SetSleepResend(5000);
                 StaticData.Usb.ClearQueue();
                 StaticData.Usb.AddPacket(UsbPacket.EnTypePacket.Pribor, array, false);
+                btLastEvent_Click(btLast50, e);
             }
         }
 
@@ -499,6 +501,7 @@ namespace PelreNor.DialogForm
             // button, while zero or the negative mode codes blank and disable it.
             if (CountEventBtClick > 0)
             {
+                countEventBtMore = CountEventBtClick;
                 btMoreDownload.Text = "<< Еще " + CountEventBtClick.ToString() + " >>";
                 btMoreDownload.Enabled = true;
             }
@@ -605,6 +608,10 @@ namespace PelreNor.DialogForm
         /// </summary>
         int CountEventBtClick = 0;
         /// <summary>
+        /// The batch size shown on the "more" button, kept while reads change CountEventBtClick.
+        /// </summary>
+        int countEventBtMore = 0;
+        /// <summary>
         /// нажатие на кнопку последние, 
         /// последние 50,
         /// последних 103 ит..д
@@ -657,12 +664,14 @@ namespace PelreNor.DialogForm
         /// </summary>
         private void btMoreDownload_Click(object sender, EventArgs e)
         {
-            // Reads the next batch below the oldest held event. With oldest 1150 and batch 50,
-            // CreateQueueLastEvent(1149) requests 1149 down to 1099, and lastNumberEvert gets the
-            // same stop number, 1099.
+            // Reads the next batch, of the size shown on the button, below the oldest held event
+            // and appends it. With oldest 1150 and batch 50, CreateQueueLastEvent(1149) requests
+            // 1149 down to 1100, and lastNumberEvert gets the same stop number, 1100.
             if (listItems != null)
             {
-                lastNumberEvert = listItems[listItems.Count - 1].Number - CountEventBtClick - 1;
+                CountEventBtClick = countEventBtMore;
+                isLastAdd = true;
+                lastNumberEvert = listItems[listItems.Count - 1].Number - CountEventBtClick;
                 CreateQueueLastEvent(listItems[listItems.Count - 1].Number - 1);
             }
         }
@@ -711,14 +720,14 @@ namespace PelreNor.DialogForm
             {
                 if (listItems.Count != 0)
                 {
-                    // Refresh count is the newest number in the device minus the newest held,
-                    // minus one. With 1210 and 1200 it is 9, and CreateQueueLastEvent(1210) then
-                    // requests 1210 down to 1201, ten events.
-                    CountEventBtClick = lastNumberEvert - listItems[0].Number - 1;
+                    // Refresh count is the newest number in the device minus the newest held.
+                    // With 1210 and 1200 it is 10, and CreateQueueLastEvent(1210) then requests
+                    // 1210 down to 1201, ten events.
+                    CountEventBtClick = lastNumberEvert - listItems[0].Number;
                     // Clipped so the list cannot grow past countEventPribor.
                     if (listItems.Count + CountEventBtClick > countEventPribor)
                         CountEventBtClick = countEventPribor - listItems.Count;
-                    if (CountEventBtClick >= 0)
+                    if (CountEventBtClick > 0)
                     {
                         // New events go to the front rather than the end, at positions tracked by
                         // counterJI.
@@ -762,8 +771,6 @@ namespace PelreNor.DialogForm
                     DateTime min = Set000Time(dtpLeft.Value, true);
                     DateTime max = Set000Time(dtpRight.Value, false);
 
-                    // Every parsed event widens the zone and device masks, whatever the mode.
-                    AddMaskToFilterMask(ji);
                     if (CountEventBtClick == -4) //считывание с каждыйм милисом
                     {
                         // In forward mode a retry asks for oldNumber + 2: with oldNumber 700, each
@@ -796,6 +803,7 @@ namespace PelreNor.DialogForm
                                 EnableLabelInfo(true, "Чтение интервала: " + ji.getDateTime().ToString());
                             }));
                             listItems.Add(ji);
+                            AddMaskToFilterMask(ji);
                             SetPacketNumberRow(ji.Number + 1);
                             oldNumber = ji.Number;
                         }
@@ -873,6 +881,7 @@ namespace PelreNor.DialogForm
 
                         oldNumber = ji.Number;
                         counterErrorNumberJi = 0;
+                        AddMaskToFilterMask(ji);
                         // isLastAdd picks append for batches or front insertion for refreshes;
                         // counterJI keeps refreshed events in arrival order, newest first.
                         if (isLastAdd)
@@ -956,13 +965,13 @@ namespace PelreNor.DialogForm
         /// </summary>
         private void CreateQueueLastEvent(int lastEvent)
         {
-            // firstEvent is lastEvent minus the batch size, floored at 1: lastEvent 1200 with
-            // batch 50 gives 1150, while lastEvent 30 gives 1.
+            // firstEvent makes the batch size with lastEvent, floored at 1: lastEvent 1200 with
+            // batch 50 gives 1151, while lastEvent 30 gives 1.
             int firstEvent = 1;
             if ((lastEvent - CountEventBtClick) <= 0)
                 firstEvent = 1;
             else
-                firstEvent = lastEvent - CountEventBtClick;
+                firstEvent = lastEvent - CountEventBtClick + 1;
 
             // With events already held, firstEvent is raised to no more than countEventPribor
             // below the newest held number, so newest 10000 and firstEvent 100 become 150.
@@ -973,13 +982,14 @@ namespace PelreNor.DialogForm
             }
 
 
-            // The batch size is rewritten to the span actually requested.
-            CountEventBtClick = lastEvent - firstEvent;
+            // The batch size is rewritten to the count actually requested.
+            CountEventBtClick = lastEvent - firstEvent + 1;
 
             //если в приборе нет такого кол-во событий то отображаем и выходим
             if (lastEvent == 0 || listItems.Count >= countEventPribor)
             {
                 MessageBox.Show("Нет событий для вычитывания", StaticData.NameProgramm);
+                DrawListItems();
                 return;
             }
 
@@ -987,7 +997,7 @@ namespace PelreNor.DialogForm
             try
             {
 
-                // CountCMDforPercent receives the span, and sending is held with SendStop while
+                // CountCMDforPercent receives the count, and sending is held with SendStop while
                 // the whole range is queued newest first; SendStart in finally resumes sending
                 // even on failure.
                 StaticData.CountCMDforPercent = CountEventBtClick;

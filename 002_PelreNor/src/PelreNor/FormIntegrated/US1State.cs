@@ -64,7 +64,7 @@ namespace PelreNor.FormIntegrated
             }
         }
 
-        private void LoadDataStatePriboe()
+        public void LoadDataStatePriboe()
         {
             // Queues the same blocks that the draw methods queue again after each draw: A8 in
             // DrawFormState, and A16 and A10 in DrawFormStateModems.
