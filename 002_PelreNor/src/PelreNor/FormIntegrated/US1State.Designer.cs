@@ -80,7 +80,6 @@ namespace PelreNor.FormIntegrated
             this.labAB.Size = new System.Drawing.Size(26, 16);
             this.labAB.TabIndex = 18;
             this.labAB.Text = "АБ";
-            this.labAB.Visible = false;
             // 
             // panelFaultPribor
             // 
@@ -210,7 +209,6 @@ namespace PelreNor.FormIntegrated
             this.jampers1.Name = "jampers1";
             this.jampers1.Size = new System.Drawing.Size(377, 16);
             this.jampers1.TabIndex = 19;
-            this.jampers1.Visible = false;
             // 
             // splitContainer1
             // 
