@@ -60,7 +60,7 @@ namespace PelreNor.UserControls
             {
                 flowZones.Controls[i].Tag = zones[i];
                 flowZones.Controls[i].Text = zones[i].GetStateText(false).Trim();
-                flowZones.Controls[i].Height = Math.Max(60, TextRenderer.MeasureText(flowZones.Controls[i].Text, flowZones.Controls[i].Font).Height + 8);
+                flowZones.Controls[i].Height = Math.Max(60, TextRenderer.MeasureText(flowZones.Controls[i].Text, flowZones.Controls[i].Font, new Size(flowZones.Controls[i].Width - 8, int.MaxValue), TextFormatFlags.WordBreak).Height + 8);
             }
 
             IsDraw = true;
