@@ -134,6 +134,13 @@ namespace Tests
             bytes[2 + 24] = "01";
             Open("tpDevices", string.Join(" ", bytes) + "\n");
             Assert.True(Until(() => Get<Control>("deviceNoMask").Visible));
+            ItemDeviceNoMask first = Ui.All<ItemDeviceNoMask>(form).First(x => x.CurrentDevice.Number == 1);
+            Ui.Click(first.Controls.Find("btEdit", true)[0]);
+            first.Controls.Find("tbName", true)[0].Text = "Hall";
+            Ui.Click(first.Controls.Find("btApply", true)[0]);
+            Assert.True(Until(() => Get<Button>("btWrite").Enabled));
+            Write();
+            Assert.Contains("48 61 6C 6C", Block("0C"));
             Ui.Click(Ui.All<ItemDeviceNoMask>(form).First(x => x.CurrentDevice.Number == 3).Controls.Find("btDel", true)[0]);
             Assert.True(Until(() => Block("05").StartsWith("block 05 04 01 11 22 33 44 04 00 01 0C 02 55 66 77 88 0C 00 02 FF FF FF FF FF FF FF FF FF ")));
             Tile("panelZoneDevices", 2);

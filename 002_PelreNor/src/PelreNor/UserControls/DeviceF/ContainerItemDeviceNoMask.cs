@@ -301,6 +301,7 @@ namespace PelreNor.UserControls.DeviceF
             if (ClickItem != null) {
                 ClickItem(null);
             }
+            StaticData.Events.WriteVisible("Zone");
         }
 
         public void UpdateItem(RDevice device)
