@@ -23,6 +23,7 @@ namespace Tests
     public class DevicesTests : IDisposable
     {
         string file;
+        int length;
         Form1 form;
         readonly List<string> boxes = new List<string>();
         Timer answer = new Timer { Interval = 100 };
@@ -30,6 +31,7 @@ namespace Tests
         Form1 Open(string page, string extra = "")
         {
             file = Panel.Start(extra);
+            length = File.ReadAllText(file).Length;
             form = new Form1();
             form.Show();
             TabControl tabs = Ui.All<TabControl>(form).First();
@@ -70,7 +72,16 @@ namespace Tests
         /// </summary>
         static bool Until(Func<bool> done) => Enumerable.Range(0, 3).Any(i => Ui.Until(done));
 
-        string Block(string code) => File.ReadAllLines(file).First(x => x.StartsWith("block " + code));
+        /// <summary>
+        /// The block's line once the stand-in has finished rewriting the file: its lines keep their
+        /// lengths, so a file still being written is shorter than the one Open started with.
+        /// </summary>
+        string Block(string code)
+        {
+            string text = "";
+            Assert.True(Until(() => (text = File.ReadAllText(file)).Length == length));
+            return text.Split('\n').First(x => x.StartsWith("block " + code));
+        }
 
         static string Text(RDevice.DeviceError.enTypeDeviceError error) => RDevice.DeviceError.GetTextError(error);
 
