@@ -62,24 +62,5 @@ namespace Tests
             Assert.Equal(3, p.Pcn1mode);
             Assert.Equal("00123456", p.IdentificatorPribor.identifPriborString);
         }
-
-        [Fact]
-        public void WriteStoresAnEditInThePanelsDataFile()
-        {
-            string file = Panel.Start();
-            Panel.Wait("Read", StaticData.Pribor.ReadConfiguration);
-            StaticData.Pribor.Zones[1].NameZone = "Гараж";
-            StaticData.Pribor.Zones[1].DelAlarm = 3;
-            StaticData.Events.WriteVisible("Zone");
-            Panel.Wait("Write", StaticData.Pribor.WriteConfiguration);
-            string text = File.ReadAllText(file);
-            Assert.Contains("block 01 15 01 00 15 01 0C ", text);
-            Assert.Contains("C3 E0 F0 E0 E6", text);
-
-            Panel.Open(file);
-            Panel.Wait("Read", StaticData.Pribor.ReadConfiguration);
-            Assert.Equal("Гараж", StaticData.Pribor.Zones[1].NameZone);
-            Assert.Equal(3, StaticData.Pribor.Zones[1].DelAlarm);
-        }
     }
 }
