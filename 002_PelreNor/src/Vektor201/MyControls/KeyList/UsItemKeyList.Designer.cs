@@ -61,7 +61,7 @@ namespace Vektor201.MyControls.KeyList
             // 
             tbDescription.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             tbDescription.Location = new System.Drawing.Point(69, 3);
-            tbDescription.MaxLength = 14;
+            tbDescription.MaxLength = 8;
             tbDescription.Name = "tbDescription";
             tbDescription.Size = new System.Drawing.Size(212, 20);
             tbDescription.TabIndex = 1;

@@ -202,7 +202,7 @@ namespace Vektor201.MyControls.KeyList
         }
 
         /// <summary>
-        /// The text box limits the description to 14 characters.
+        /// The text box takes at most the 8 characters that the key's name record holds.
         /// </summary>
         public void SaveData()
         {
