@@ -113,6 +113,13 @@ namespace Tests
             Assert.False(Header.IsEditControl());
             Assert.True(StaticData.Pribor.Channels[1].RefToZone);
             Assert.Equal(8, StaticData.Pribor.Channels[1].MaskZone[0]);
+
+            // Without its last zone the relay goes back to the device.
+            Ui.Click(Ui.Find<Button>(Header, "btMoveDevice"));
+            Zone(4);
+            Ui.Click(Ui.Find<Button>(Header, "btOk"));
+            Assert.False(Header.IsEditControl());
+            Assert.False(StaticData.Pribor.Channels[1].RefToZone);
             Assert.Equal(1, boxes);
         }
 

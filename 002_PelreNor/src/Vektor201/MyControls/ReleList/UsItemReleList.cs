@@ -716,7 +716,7 @@ namespace Vektor201.MyControls.ReleList
             rbPriborAndZone_CheckedChanged(rbPribor, null);
             LibrarySYRETIA.Classes.ArrayOperation.FillByteArrayValue(MaskZoneTemp, 0);
             Array.Copy(mask, 0, MaskZoneTemp, 0, mask.Length);
-            if (LibrarySYRETIA.Classes.ArrayOperation.IsEmptyArray(MaskZoneTemp))
+            if (LibrarySYRETIA.Classes.ArrayOperation.IsZeroArray(MaskZoneTemp))
             {
                 rbPribor.Checked = true;
             }
