@@ -170,6 +170,10 @@ namespace Tests
             Assert.Equal(new[] { 2, 3 }, new[] { StaticData.Pribor.Links.Count, Ui.All<ItemRule>(form).Count() });
             Write();
             Assert.Contains("block 03 00 00 00 3C 33 34 00 00 00 00 00 00 00 00 00 00 00 00 00 00 06 88 13 14 31 30 2E 30 2E 30 2E 35 00 00 00 00 00 00 00 00 FF ", File.ReadAllText(file));
+            // Block 03 holds 20 rules, so the 20th gets no empty row after it.
+            for (int i = 2; i < 20; i++)
+                Ui.Click(Ui.Find<Button>(Ui.All<ItemRule>(form).Last(), "btAdd"));
+            Assert.Equal(new[] { 20, 20 }, new[] { StaticData.Pribor.Links.Count, Ui.All<ItemRule>(form).Count() });
 
             ReadAgain();
             Assert.Equal(new[] { "PPK 34 0 60", "Modem 10.0.0.5 5000 20" },

@@ -1,8 +1,8 @@
 /*
  * Stacks ItemRule rows down a scrolling panel: one per Link in the list given to DrawForm, plus a
  * trailing empty row while there are fewer than 20. The list is kept by reference and returned by
- * Links. Each row's events come back here. Adding puts the row's new Link in the list and appends
- * a new empty row, and deleting removes the row and its Link and re-stacks the rest.
+ * Links. Each row's events come back here. Adding puts the row's new Link in the list and, below
+ * 20, appends a new empty row, and deleting removes the row and its Link and re-stacks the rest.
  */
 using libObjects;
 using PelreNor.Properties;
@@ -132,9 +132,11 @@ namespace PelreNor.UserControls.TableRulesModem
 
         void Item_ApplyLink(object sender, EventArgs e)
         {
-            // The row's new Link joins the list before one empty row is appended at the bottom.
+            // The row's new Link joins the list before one empty row is appended at the bottom
+            // while there are fewer than 20, as in DrawForm.
             listLink.Add(((ItemRule)sender).CurrentLink);
-            AddItem(null);
+            if (listLink.Count < 20)
+                AddItem(null);
         }    
         private void Item_isValid(bool valid)
         {
