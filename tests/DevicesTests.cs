@@ -23,6 +23,7 @@ namespace Tests
     public class DevicesTests : IDisposable
     {
         string file;
+        int length;
         Form1 form;
         readonly List<string> boxes = new List<string>();
         Timer answer = new Timer { Interval = 100 };
@@ -30,6 +31,7 @@ namespace Tests
         Form1 Open(string page, string extra = "")
         {
             file = Panel.Start(extra);
+            length = File.ReadAllText(file).Length;
             form = new Form1();
             form.Show();
             TabControl tabs = Ui.All<TabControl>(form).First();
@@ -70,7 +72,16 @@ namespace Tests
         /// </summary>
         static bool Until(Func<bool> done) => Enumerable.Range(0, 3).Any(i => Ui.Until(done));
 
-        string Block(string code) => File.ReadAllLines(file).First(x => x.StartsWith("block " + code));
+        /// <summary>
+        /// The block's line once the stand-in has finished rewriting the file: its lines keep their
+        /// lengths, so a file still being written is shorter than the one Open started with.
+        /// </summary>
+        string Block(string code)
+        {
+            string text = "";
+            Assert.True(Until(() => (text = File.ReadAllText(file)).Length == length));
+            return text.Split('\n').First(x => x.StartsWith("block " + code));
+        }
 
         static string Text(RDevice.DeviceError.enTypeDeviceError error) => RDevice.DeviceError.GetTextError(error);
 
@@ -134,6 +145,13 @@ namespace Tests
             bytes[2 + 24] = "01";
             Open("tpDevices", string.Join(" ", bytes) + "\n");
             Assert.True(Until(() => Get<Control>("deviceNoMask").Visible));
+            ItemDeviceNoMask first = Ui.All<ItemDeviceNoMask>(form).First(x => x.CurrentDevice.Number == 1);
+            Ui.Click(first.Controls.Find("btEdit", true)[0]);
+            first.Controls.Find("tbName", true)[0].Text = "Hall";
+            Ui.Click(first.Controls.Find("btApply", true)[0]);
+            Assert.True(Until(() => Get<Button>("btWrite").Enabled));
+            Write();
+            Assert.Contains("48 61 6C 6C", Block("0C"));
             Ui.Click(Ui.All<ItemDeviceNoMask>(form).First(x => x.CurrentDevice.Number == 3).Controls.Find("btDel", true)[0]);
             Assert.True(Until(() => Block("05").StartsWith("block 05 04 01 11 22 33 44 04 00 01 0C 02 55 66 77 88 0C 00 02 FF FF FF FF FF FF FF FF FF ")));
             Tile("panelZoneDevices", 2);
