@@ -95,9 +95,10 @@ namespace Tests
         {
             Open(Journal(60));
             Until(() => Shown().SequenceEqual(Enumerable.Range(11, 50).Reverse()));
-            Find<Label>("labDateTime").Text = "";
+            // Only the time reply writes the "more" button's caption again.
+            Find<Button>("btMoreDownload").Text = "";
             Click("btGetTimeInPribor");
-            Until(() => Find<Label>("labDateTime").Text != "");
+            Until(() => Find<Button>("btMoreDownload").Text != "");
             Thread.Sleep(1100);
             File.AppendAllText(file, Rec(61));
             Click("btLastLast");
