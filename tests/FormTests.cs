@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using libObjects;
 using PelreNor;
 using PelreNor.DialogForm;
+using PelreNor.UserControls.JournalFromAp;
 using PelreNor.FormIntegrated;
 using Xunit;
 
@@ -91,7 +92,8 @@ namespace Tests
                     timer.Tick += (s, e) =>
                     {
                         FJournal journal = Application.OpenForms.OfType<FJournal>().FirstOrDefault();
-                        shown = journal != null && Ui.Find<Control>(journal, "journalBlock1").Visible;
+                        UsJournalBlock list = journal == null ? null : Ui.Find<UsJournalBlock>(journal, "journalBlock1");
+                        shown = list != null && list.Visible && list.GetVisibleList().Count > 0;
                         if (journal != null && (shown || DateTime.Now > end))
                             journal.Close();
                     };

@@ -145,6 +145,8 @@ namespace PelreNor.DialogForm
 
         private void FJournal_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A clock that has not answered is asked no more, so the queue is no longer cleared.
+            timerGetTime.Stop();
             StaticData.Usb.ClearQueue();
             StaticData.Usb.AddPacket(UsbPacket.EnTypePacket.Pribor,
                new byte[] { (byte)Define.TypeMessage.EXIT_JOURNALLOG }, false);
