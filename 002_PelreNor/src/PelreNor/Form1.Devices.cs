@@ -131,16 +131,12 @@ namespace PelreNor
                     AskPanel(command);
             };
             StaticData.Usb.ReceivePacket += Usb_ReceivePacketDevices;
-            StaticData.Events.UnBlockFormEvent += part =>
+            DrawAfterRead(() =>
             {
-                if (part == "Read")
-                    InvokeForm(() =>
-                    {
-                        DrawDevicesPage();
-                        deviceList.UpdateFlagNewAllItems(false);
-                        DrawKeysPage();
-                    });
-            };
+                DrawDevicesPage();
+                deviceList.UpdateFlagNewAllItems(false);
+                DrawKeysPage();
+            });
             // The key list counts the rows it shows only while it is on screen.
             tabMain.SelectedIndexChanged += (sender, e) =>
             {

@@ -100,11 +100,7 @@ namespace PelreNor
             };
 
             DrawRelePage();
-            StaticData.Events.UnBlockFormEvent += part =>
-            {
-                if (part == "Read")
-                    InvokeForm(DrawRelePage);
-            };
+            DrawAfterRead(DrawRelePage);
         }
 
         /// <summary>
@@ -149,11 +145,7 @@ namespace PelreNor
             };
 
             DrawLinksPage();
-            StaticData.Events.UnBlockFormEvent += part =>
-            {
-                if (part == "Read")
-                    InvokeForm(DrawLinksPage);
-            };
+            DrawAfterRead(DrawLinksPage);
         }
 
         private void DrawLinksPage()

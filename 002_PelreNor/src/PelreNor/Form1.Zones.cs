@@ -73,16 +73,12 @@ namespace PelreNor
             };
 
             DrawTakticsPage();
-            StaticData.Events.UnBlockFormEvent += part =>
+            DrawAfterRead(() =>
             {
-                if (part == "Read")
-                    InvokeForm(() =>
-                    {
-                        if (tabMain.SelectedTab == tpZones)
-                            DrawZonesPage();
-                        DrawTakticsPage();
-                    });
-            };
+                if (tabMain.SelectedTab == tpZones)
+                    DrawZonesPage();
+                DrawTakticsPage();
+            });
             tabMain.SelectedIndexChanged += (sender, e) =>
             {
                 if (tabMain.SelectedTab == tpZones)

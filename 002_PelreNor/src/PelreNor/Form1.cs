@@ -55,6 +55,18 @@ namespace PelreNor
                 BeginInvoke(action);
         }
 
+        /// <summary>
+        /// Runs draw on the window's thread each time a read of the configuration ends.
+        /// </summary>
+        private void DrawAfterRead(Action draw)
+        {
+            StaticData.Events.UnBlockFormEvent += part =>
+            {
+                if (part == "Read")
+                    InvokeForm(draw);
+            };
+        }
+
         private void btRead_Click(object sender, EventArgs e)
         {
             StaticData.Pribor.ReadConfiguration();
