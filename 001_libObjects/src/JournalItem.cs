@@ -196,19 +196,10 @@ namespace libObjects
                     parts.Add("реле №" + SourceCodeValue);
                     break;
             }
-            List<int> zones = GetZones();
-            if (zones.Count > 0)
-                parts.Add((zones.Count == 1 ? "зона №" : "зоны №") + string.Join(", ", zones));
+            string zones = ArrayOperation.ConvertMaskBitToString(MaskZone, MaskZone.Length * 8);
+            if (zones != "")
+                parts.Add((zones.Contains(",") ? "зоны №" : "зона №") + zones.Replace(",", ", "));
             return parts.Count == 0 ? text : text + ": " + string.Join("; ", parts);
-        }
-
-        private List<int> GetZones()
-        {
-            List<int> zones = new List<int>();
-            for (int i = 0; i < MaskZone.Length * 8; i++)
-                if (BitOperation.GetValueFromByte(MaskZone[i / 8], i % 8, 1) == 1)
-                    zones.Add(i + 1);
-            return zones;
         }
 
         public bool Filter(TransportFilter filter)
@@ -238,7 +229,7 @@ namespace libObjects
             }
             if (!type)
                 return false;
-            bool isZone = MaskZone.Any(x => x != 0);
+            bool isZone = !ArrayOperation.IsZeroArray(MaskZone);
             bool isDevice = SourceCodeType == SectionField.enTypeEllement.RR && SourceCodeValue > 0;
             if (!isZone && !isDevice)
                 return true;

@@ -482,9 +482,10 @@ namespace libObjects
                     StaticData.Usb.AddPacket(packet);
                 }
             }
-            StaticData.Usb.SendStart();
+            // Checked while sending is held, so that a write that ends at once is not reported twice.
             if (pendingWrite == 0)
                 StaticData.Events.UnBlockForm("Write");
+            StaticData.Usb.SendStart();
         }
     }
 }

@@ -132,6 +132,7 @@ namespace UsbLibrary
             lock (this)
             {
                 List<string> lines = new List<string>();
+                IEnumerable<string> journal = Journal.Select(x => "journal " + ToHex(x, 0, x.Length));
                 bool journalDone = false;
                 foreach (string raw in File.ReadAllLines(FileName))
                 {
@@ -145,7 +146,7 @@ namespace UsbLibrary
                     else if (word == "journal")
                     {
                         if (!journalDone)
-                            lines.AddRange(Journal.Select(x => "journal " + ToHex(x, 0, x.Length)));
+                            lines.AddRange(journal);
                         journalDone = true;
                     }
                     else if (word == "clock")
@@ -154,7 +155,7 @@ namespace UsbLibrary
                         lines.Add(raw);
                 }
                 if (!journalDone)
-                    lines.AddRange(Journal.Select(x => "journal " + ToHex(x, 0, x.Length)));
+                    lines.AddRange(journal);
                 File.WriteAllLines(FileName, lines);
                 loaded = File.GetLastWriteTimeUtc(FileName);
             }

@@ -58,9 +58,10 @@ namespace PelreNor.UserControls
 
             for (int i = 0; i < zones.Count; i++)
             {
-                flowZones.Controls[i].Tag = zones[i];
-                flowZones.Controls[i].Text = zones[i].GetStateText(false).Trim();
-                flowZones.Controls[i].Height = Math.Max(60, TextRenderer.MeasureText(flowZones.Controls[i].Text, flowZones.Controls[i].Font, new Size(flowZones.Controls[i].Width - 8, int.MaxValue), TextFormatFlags.WordBreak).Height + 8);
+                Control tile = flowZones.Controls[i];
+                tile.Tag = zones[i];
+                tile.Text = zones[i].GetStateText(false).Trim();
+                tile.Height = Math.Max(60, TextRenderer.MeasureText(tile.Text, tile.Font, new Size(tile.Width - 8, int.MaxValue), TextFormatFlags.WordBreak).Height + 8);
             }
 
             IsDraw = true;

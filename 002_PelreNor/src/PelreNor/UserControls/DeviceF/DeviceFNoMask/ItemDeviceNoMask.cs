@@ -83,11 +83,10 @@ namespace PelreNor.UserControls.DeviceF.DeviceFNoMask
         private void ItemDeviceNoMask_Click(object sender, EventArgs e)
         {
             if (CurrentDevice.State == RDevice.EnStateItemDeviceDisplay.Select) {
-                CurrentDevice.State = RDevice.EnStateItemDeviceDisplay.NoSelect;
+                DeActivation();
             } else {
-                CurrentDevice.State = RDevice.EnStateItemDeviceDisplay.Select;
+                Activation();
             }
-            Invalidate();
             ClickItem?.Invoke(CurrentDevice);
             ClickItemAll?.Invoke(CurrentDevice);
         }
