@@ -26,7 +26,7 @@ namespace Tests
         int length;
         Form1 form;
         readonly List<string> boxes = new List<string>();
-        Timer answer = new Timer { Interval = 100 };
+        Timer answer;
 
         Form1 Open(string page, string extra = "")
         {
@@ -36,15 +36,7 @@ namespace Tests
             form.Show();
             TabControl tabs = Ui.All<TabControl>(form).First();
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(x => x.Name == page);
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x != form).ToList())
-                {
-                    boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string);
-                    if (box.AcceptButton != null) box.AcceptButton.PerformClick(); else box.Close();
-                }
-            };
-            answer.Start();
+            answer = Ui.AnswerBoxes(form, box => boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string));
             Panel.Wait("Read", StaticData.Pribor.ReadConfiguration);
             Assert.True(Until(() => Get<UsKeyList>("keyList").GetVisibleItems().Any(x => x.CurrentKey.Name == "Ключ 1")));
             return form;
@@ -52,7 +44,7 @@ namespace Tests
 
         public void Dispose()
         {
-            answer.Dispose();
+            answer?.Dispose();
             form?.Dispose();
         }
 

@@ -50,6 +50,25 @@ namespace Tests
             return (T)parent.Controls.Find(name, true)[0];
         }
 
+        /// <summary>
+        /// Every 200 ms hands each window but main to seen and answers it with its accept button,
+        /// or closes it; disposing the timer stops it.
+        /// </summary>
+        public static Timer AnswerBoxes(Form main, Action<Form> seen = null)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x != main).ToList())
+                {
+                    seen?.Invoke(box);
+                    if (box.AcceptButton != null) box.AcceptButton.PerformClick(); else box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         public static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });

@@ -51,13 +51,7 @@ namespace Tests
             FJournal f = form;
             StaticData.Usb.ReceivePacket += (q, r) => Form1.RouteJournalReply(f, q, r);
             // Message boxes are answered with their first button.
-            System.Windows.Forms.Timer accept = new System.Windows.Forms.Timer { Interval = 200 };
-            accept.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => !(x is FJournal)).ToList())
-                    if (box.AcceptButton != null) box.AcceptButton.PerformClick(); else box.Close();
-            };
-            accept.Start();
+            System.Windows.Forms.Timer accept = Ui.AnswerBoxes(form);
             form.FormClosed += (s, e) => accept.Dispose();
             form.Show();
             return form;

@@ -21,7 +21,7 @@ namespace Tests
         readonly string file = Panel.Start();
         readonly Form1 form = new Form1();
         readonly TabPage page;
-        readonly Timer answer = new Timer { Interval = 200 };
+        readonly Timer answer;
         int boxes;
 
         public ReleTests()
@@ -30,16 +30,8 @@ namespace Tests
             page = Ui.All<TabPage>(form).First(x => x.Name == "tpRele");
             Ui.All<TabControl>(form).First().SelectedTab = page;
             form.Show();
-            // Message boxes are counted and closed.
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x != form).ToList())
-                {
-                    boxes++;
-                    box.Close();
-                }
-            };
-            answer.Start();
+            // Message boxes are counted and answered.
+            answer = Ui.AnswerBoxes(form, box => boxes++);
             Ui.Click(Ui.Find<Button>(form, "btRead"));
             Assert.True(Ui.Until(() => Ui.All<UsItemReleList>(page).Any() && Ui.All<ItemRule>(form).Count() == 3));
         }
