@@ -13,6 +13,9 @@ using Xunit;
 
 namespace Tests
 {
+    // These draw too, and Mono's GDI+ is not safe from two threads at once: they run one at a time
+    // with the window tests.
+    [Collection("StaticData")]
     public class LibrarySyretiaTests
     {
         public enum Kind
