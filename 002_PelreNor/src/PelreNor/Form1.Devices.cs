@@ -325,11 +325,8 @@ namespace PelreNor
 
         private void Usb_ReceivePacketDevices(UsbPacket request, UsbPacket reply)
         {
-            if (request.TypePacket != UsbPacket.EnTypePacket.Pribor || request.Payload.Length == 0 || reply.Payload.Length < 2)
+            if (!ReadPriborReply(request, reply, out byte command, out bool presented, out byte[] data))
                 return;
-            byte command = request.Payload[0];
-            bool presented = reply.Payload[1] == 0;
-            byte[] data = reply.Payload.Skip(2).ToArray();
             InvokeForm(() =>
             {
                 Action<byte[]> take;
@@ -404,7 +401,7 @@ namespace PelreNor
                 return;
             }
             key.SerNumber = identificator;
-            key.Identificator = BitConverter.ToString(identificator).Replace("-", "");
+            key.Identificator = Func.ConvertArrayToHexString(identificator);
             key.TypeIdentifikator = (Key.EnTypeIdentifikator)data[7];
             key.TypeKey = Key.EnTypeKey.SecuryPS;
             key.MaskZone = KeyMask(mask);

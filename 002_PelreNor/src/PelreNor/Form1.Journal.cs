@@ -38,6 +38,24 @@ namespace PelreNor
         }
 
         /// <summary>
+        /// Splits the reply to a Pribor command into the command's byte, whether it was done and
+        /// the command's data; false for any other packet.
+        /// </summary>
+        private static bool ReadPriborReply(UsbPacket request, UsbPacket reply, out byte command, out bool success, out byte[] data)
+        {
+            command = 0;
+            success = false;
+            data = null;
+            if (request.TypePacket != UsbPacket.EnTypePacket.Pribor || request.Payload.Length == 0 || reply.Payload.Length < 2)
+                return false;
+            command = request.Payload[0];
+            success = reply.Payload[1] == 0;
+            data = new byte[reply.Payload.Length - 2];
+            Array.Copy(reply.Payload, 2, data, 0, data.Length);
+            return true;
+        }
+
+        /// <summary>
         /// Hands one reply of the panel to the journal window, on its thread: the time to SetTime,
         /// the journal info to InvokLastPacket, one event to InvokePacket, then the progress of the
         /// journal's own commands (the Pribor packets) in the queue; setting the time and erasing
@@ -45,14 +63,11 @@ namespace PelreNor
         /// </summary>
         public static void RouteJournalReply(FJournal form, UsbPacket request, UsbPacket reply)
         {
-            if (request.TypePacket != UsbPacket.EnTypePacket.Pribor || request.Payload.Length == 0 || reply.Payload.Length < 2 || !form.IsHandleCreated)
+            if (!ReadPriborReply(request, reply, out byte command, out bool success, out byte[] data) || !form.IsHandleCreated)
                 return;
-            bool success = reply.Payload[1] == 0;
-            byte[] data = new byte[reply.Payload.Length - 2];
-            Array.Copy(reply.Payload, 2, data, 0, data.Length);
             form.BeginInvoke(new Action(() =>
             {
-                switch ((Define.TypeMessage)request.Payload[0])
+                switch ((Define.TypeMessage)command)
                 {
                     case Define.TypeMessage.TIME_GET:
                         bool isError;
