@@ -168,6 +168,8 @@ namespace Tests
             Until(() => Shown().Count == 3);
             Click("btClearJournal");
             Until(() => !File.ReadAllText(file).Contains("journal") && Shown().Count == 0);
+            Click("btMoreDownload");
+            Assert.Empty(Shown());
             form.Close();
         }
 
