@@ -669,6 +669,7 @@ namespace PelreNor.DialogForm
             // Reads the next batch, of the size shown on the button, below the oldest held event
             // and appends it. With oldest 1150 and batch 50, CreateQueueLastEvent(1149) requests
             // 1149 down to 1100, and lastNumberEvert gets the same stop number, 1100.
+            // An empty list has no oldest event: nothing is read.
             if (listItems != null && listItems.Count > 0)
             {
                 CountEventBtClick = countEventBtMore;
