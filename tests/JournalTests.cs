@@ -115,6 +115,15 @@ namespace Tests
         }
 
         [Fact]
+        public void BatchPassesOverAnEventWithNoNumber()
+        {
+            // Record 59 carries the number 0, so the panel has no event numbered 59.
+            Open(Journal(60).Replace("journal 3B 00 00 00", "journal 00 00 00 00"));
+            Until(() => Shown().SequenceEqual(Enumerable.Range(11, 50).Reverse().Where(n => n != 59)));
+            form.Close();
+        }
+
+        [Fact]
         public void IntervalReadsItsDaysOnly()
         {
             Open(Journal(5));

@@ -748,8 +748,8 @@ namespace PelreNor.DialogForm
             }
         }
         /// <summary>
-        /// Number of the last valid event seen; failed reads retry relative to it, and the -3 and
-        /// -4 steps restart from it.
+        /// Number of the last valid event seen, or the row above a batch's first; failed reads are
+        /// placed relative to it, and the -3 and -4 steps restart from it.
         /// </summary>
         int oldNumber;
         /// <summary>
@@ -766,9 +766,10 @@ namespace PelreNor.DialogForm
         {
             try
             {
-                if (success)
+                // Outside the bisection a row with no event is taken as an event numbered 0.
+                if (success || CountEventBtClick != -2)
                 {
-                    JournalItem ji = new JournalItem(data);
+                    JournalItem ji = new JournalItem(success ? data : new byte[0]);
 
                     // Interval ends are widened to whole days before comparing.
                     DateTime min = Set000Time(dtpLeft.Value, true);
@@ -864,19 +865,21 @@ namespace PelreNor.DialogForm
                     else // обычное добавление событий в список
                     {
 
-                        // Batch retries step down from oldNumber: with 1180 they ask for 1179,
-                        // 1178 and on to 1175, each replacing the queued batch, and the sixth
-                        // failure draws what was read.
+                        // A failed row is passed over, as the rows below it are still queued:
+                        // with 1180 read, failures at 1179, 1178 and on to 1175 wait for the next
+                        // row. A failure at the batch's last row ends the batch, and the sixth
+                        // failure in a row drops the rest of it; both draw what was read.
                         if (ji.Number <= 0)
                         {
-                            if (counterErrorNumberJi < 5)
+                            if (counterErrorNumberJi < 5 && oldNumber - counterErrorNumberJi - 1 > lastNumberEvert)
                             {
                                 counterErrorNumberJi++;
-                                SetPacketNumberRow(oldNumber - counterErrorNumberJi);
                                 return;
                             }
                             else
                             {
+                                StaticData.Usb.ClearQueue();
+                                counterJI = 0;
                                 DrawListItems();
                                 return;
                             }
@@ -908,8 +911,8 @@ namespace PelreNor.DialogForm
                 else //если нет событий с таким значением, то просто выставляет
                 {
 
-                    // No event at borderFind: move one down, or one up when already at 0, and ask
-                    // again, so 500 becomes 499 and 0 becomes 1.
+                    // Bisecting, no event at borderFind: move one down, or one up when already at
+                    // 0, and ask again, so 500 becomes 499 and 0 becomes 1.
                     if (borderFind - 1 < 0)
                         borderFind++;
                     else
@@ -997,6 +1000,7 @@ namespace PelreNor.DialogForm
             }
 
             lastNumberEvert = firstEvent;
+            oldNumber = lastEvent + 1;
             try
             {
 
