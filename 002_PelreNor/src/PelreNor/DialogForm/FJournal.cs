@@ -834,6 +834,7 @@ namespace PelreNor.DialogForm
                             {
                                 CountEventBtClick = -4;
                                 SetPacketNumberRow(oldNumber);
+                                return;
                             }
                         }
 
