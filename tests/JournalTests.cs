@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using libObjects;
 using PelreNor;
 using PelreNor.DialogForm;
+using PelreNor.UserControls.Journal;
 using PelreNor.UserControls.JournalFromAp;
 using Xunit;
 
@@ -121,6 +122,19 @@ namespace Tests
             Open(Journal(60).Replace("journal 3B 00 00 00", "journal 00 00 00 00"));
             Until(() => Shown().SequenceEqual(Enumerable.Range(11, 50).Reverse().Where(n => n != 59)));
             form.Close();
+        }
+
+        [Fact]
+        public void RowShowsOnlyInsideTheDateRange()
+        {
+            JournalItemUs row = new JournalItemUs();
+            row.DrawForm(new JournalItem(UsbLibrary.PanelStandIn.FromHex(Rec(2).Substring(8))));
+            JournalItem.TransportFilter filter = new JournalItem.TransportFilter { Alarm = true, MaskZone = new byte[] { 2, 0, 0, 0, 0, 0, 0, 0 }, dateLeft = Day, dateRight = Day.AddDays(2) };
+            row.UpdateForm(filter);
+            Assert.True(row.Visible);
+            filter.dateLeft = Day.AddDays(2);
+            row.UpdateForm(filter);
+            Assert.False(row.Visible);
         }
 
         [Fact]

@@ -63,9 +63,9 @@ namespace PelreNor.UserControls.Journal
             if (ji == null || ji.Error == true) {
                 return;
             }
-            // An entry whose time falls inside the filter's date range hides the whole row and
-            // skips the other checks.
-            if (ji.Time >= tFilter.dateLeft && ji.Time <= tFilter.dateRight) {
+            // An entry whose time falls outside the filter's date range, when one is set, hides
+            // the whole row and skips the other checks.
+            if (tFilter.dateRight != default(DateTime) && (ji.Time < tFilter.dateLeft || ji.Time > tFilter.dateRight)) {
                 this.Visible = false;
                 return;
             }
