@@ -53,6 +53,8 @@ namespace PelreNor.UserControls.JournalFromAp
         public void DrawForm(List<JournalItem> listItems, JournalItem.TransportFilter tFilter)
         {
             shiftY = 0;
+            dataFont?.Dispose();
+            textFont?.Dispose();
             dataFont = new Font(this.Font.FontFamily, 10);
             textFont = new Font(this.Font.FontFamily, 14);
             ListItems = listItems;
@@ -158,10 +160,10 @@ namespace PelreNor.UserControls.JournalFromAp
                     break;
                 }
                 shiftX = 5;
-                g.DrawRectangle(new Pen(Color.Black, 1), new Rectangle(0, shiftY,
+                g.DrawRectangle(Pens.Black, new Rectangle(0, shiftY,
                     this.Width - 10, shiftBlock - 2));
                 SizeF stringSize = g.MeasureString(ListItemsDraw[i].GetDisplayTime(), dataFont);
-                g.DrawString(ListItemsDraw[i].GetDisplayTime(), dataFont, new SolidBrush(Color.Black),
+                g.DrawString(ListItemsDraw[i].GetDisplayTime(), dataFont, Brushes.Black,
                                 new PointF(shiftX, shiftY + 3));
                 // The colour dot starts 5 pixels after the measured time text. The event text
                 // starts 40 pixels after the dot starts: 20 for the dot and 20 of gap.
@@ -190,10 +192,11 @@ namespace PelreNor.UserControls.JournalFromAp
                         colorCircle = Color.LightGray;
                         break;
                 }
-                g.FillEllipse(new SolidBrush(colorCircle), new Rectangle(shiftX, shiftY + 2, 20, 20));
+                using (SolidBrush brush = new SolidBrush(colorCircle))
+                    g.FillEllipse(brush, new Rectangle(shiftX, shiftY + 2, 20, 20));
                 shiftX = shiftX + 40;
                 stringSize = g.MeasureString(ListItemsDraw[i].GetDisplayEvent(), dataFont);
-                g.DrawString(ListItemsDraw[i].GetDisplayEvent(), dataFont, new SolidBrush(Color.Black),
+                g.DrawString(ListItemsDraw[i].GetDisplayEvent(), dataFont, Brushes.Black,
                                 new PointF(shiftX, shiftY + 3));
                 shiftY += shiftBlock;
             }
