@@ -153,6 +153,41 @@ namespace Tests
         }
 
         [Fact]
+        public void DeviceListFocusesAndShowsARowBySerialNumber()
+        {
+            Open("tpDevices");
+            UsDeviceList list = Get<UsDeviceList>("deviceList");
+            list.Dock = DockStyle.None;
+            list.Height = list.GetVisibleItems()[0].Height;
+            list.SetFocusItem(StaticData.Pribor.Devices[0].SerNumber);
+            Assert.Equal(0, list.AutoScrollPosition.Y);
+            list.HideAll();
+            list.VisibliItemsBySerialNumber(StaticData.Pribor.Devices[0].SerNumber);
+            Assert.True(list.GetVisibleItems().Single().Visible);
+        }
+
+        [Fact]
+        public void KeyListGivesTheShownAndSelectedKeysAndFocusesByIdentificator()
+        {
+            string[] bytes = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "panel-sample.txt")).First(x => x.StartsWith("block 02")).Split(' ');
+            "11 22 33 44 55 66 77 01 04 00 00 00 00 00 00 00".Split(' ').CopyTo(bytes, 2 + 16);
+            Open("tpKeys", string.Join(" ", bytes) + "\n");
+            UsKeyList list = Get<UsKeyList>("keyList");
+            Tile("panelZoneKeys", 1);
+            Assert.Equal(list.GetVisibleItems().Select(x => x.CurrentKey), list.GetVisibleItemsKey());
+            list.SelectAll();
+            Assert.Equal(list.GetVisibleItems(), list.GetSelectAndVisibleItemAll());
+            list.ActivationItemsByNumber(1);
+            list.ActivationItemsByIdentificator(StaticData.Pribor.Keys[1].Identificator);
+            Assert.Equal(new[] { 2 }, list.GetSelectItemAll().Select(x => x.CurrentKey.NumberKey));
+            list.VisibliAll();
+            list.Dock = DockStyle.None;
+            list.Height = list.GetFirstItem().Height;
+            list.SetFocusItem(StaticData.Pribor.Keys[0].Identificator);
+            Assert.Equal(0, list.AutoScrollPosition.Y);
+        }
+
+        [Fact]
         public void KeysAddEditZonesDescribeAndDelete()
         {
             Open("tpKeys");

@@ -522,13 +522,14 @@ namespace Vektor201.MyControls.DeviceList
         ///                         number. </param>
         public void VisibliItemsBySerialNumber(byte[] serialNumber)
         {
-            // Un-hides the matching items only. Other items keep their isHide value, and nothing
-            // is repainted here.
+            // Un-hides the matching items only and repaints them, which shows them again. Other
+            // items keep their isHide value.
             foreach (var item in Controls.OfType<UsItemDeviceList>())
             {
                 if (ArrayOperation.CompareTwoArray(item.CurrentDevice.SerNumber, serialNumber))
                 {
                     item.isHide = false;
+                    item.ReDrawItem();
                 }
             }
 
@@ -668,9 +669,9 @@ namespace Vektor201.MyControls.DeviceList
                 if (ArrayOperation.CompareTwoArray(item.CurrentDevice.SerNumber, serNumber))
                 {
                     // n is the item's index among items in Controls order. Example: with 10 items
-                    // 61 pixels high and a match at n = 7, the scroll position is (10 - 7) * 61 =
-                    // 183.
-                    this.AutoScrollPosition = new Point(0, (z - n) * item.Height);
+                    // 61 pixels high and a match at n = 7, the scroll position is (10 - 7 - 1) *
+                    // 61 = 122.
+                    this.AutoScrollPosition = new Point(0, (z - n - 1) * item.Height);
                     item.ActivateItem();
 
                 }

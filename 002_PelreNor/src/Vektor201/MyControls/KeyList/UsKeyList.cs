@@ -297,7 +297,7 @@ namespace Vektor201.MyControls.KeyList
         /// <returns></returns>
         public List<Key> GetVisibleItemsKey()
         {
-            return this.Controls.OfType<UsItemKeyList>().Where(x => !x.VisibleItem).ToList().Select(x => x.CurrentKey).ToList();
+            return this.Controls.OfType<UsItemKeyList>().Where(x => x.VisibleItem).ToList().Select(x => x.CurrentKey).ToList();
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace Vektor201.MyControls.KeyList
         /// <returns></returns>
         public List<UsItemKeyList> GetSelectAndVisibleItemAll()
         {
-            return this.Controls.OfType<UsItemKeyList>().Where(x => x.Select && !x.VisibleItem).ToList();
+            return this.Controls.OfType<UsItemKeyList>().Where(x => x.Select && x.VisibleItem).ToList();
         }
 
         /// <summary>
@@ -448,16 +448,15 @@ namespace Vektor201.MyControls.KeyList
 
             foreach (UsItemKeyList x in this.Controls.OfType<UsItemKeyList>())
             {
-                // The loop stops at the first Identificator match, so items after it are never
-                // deselected and keep their previous selection state.
+                // Every item is deselected; only the first Identificator match is selected and
+                // shown.
                 x.DeActivateItem();
-                if (x.CurrentKey.Identificator == Identificator)
+                if (key == null && x.CurrentKey.Identificator == Identificator)
                 {
                     x.ActivateItem();
                     x.VisibleItem = true;
                     x.ReDrawItem();
                     key = x.CurrentKey;
-                    break;
                 }
             }
             SetVisibleNoItems();
@@ -668,10 +667,10 @@ namespace Vektor201.MyControls.KeyList
                 if (x.CurrentKey.Identificator == Identificator)
                 {
                     // num counts items in Controls order, which is the reverse of screen order.
-                    // For 10 items and a match at num 3, the position becomes (10 − 3) × item
-                    // height, or 7 × height. Every match is selected, and the last match sets the
+                    // For 10 items and a match at num 3, the position becomes (10 − 3 − 1) × item
+                    // height, or 6 × height. Every match is selected, and the last match sets the
                     // scroll position.
-                    this.AutoScrollPosition = new Point(0, (numItems - num) * x.Height);
+                    this.AutoScrollPosition = new Point(0, (numItems - num - 1) * x.Height);
                     x.ActivateItem();
                 }
                 num++;
