@@ -177,7 +177,7 @@ namespace PelreNor.FormIntegrated
         private void DrawDevice(StateZone zoneState, bool isAll = false)
         {
             panelDevices.Visible = false;
-            panelDevices.Controls.Clear();
+            while (panelDevices.Controls.Count > 0) panelDevices.Controls[0].Dispose();
 
             System.Collections.Generic.List<StateDevice> stateDevices = null;
             if (isAll)

@@ -85,7 +85,7 @@ namespace PelreNor.UserControls.DeviceF
         public void DrawForm(List<RDevice> _devices)
         {
             devices = _devices;
-            this.Controls.Clear();
+            while (this.Controls.Count > 0) this.Controls[0].Dispose();
             // Devices are added from the highest index down, with the add row last. WinForms puts
             // the last-added top-docked control at the top, so the add row sits above the devices,
             // which are listed in ascending order. The list must hold at least

@@ -91,10 +91,10 @@ namespace Vektor201.MyControls.DeviceList
             }
 
             // Walks backwards so that a removal does not shift indices still to be visited; only
-            // device items are removed, so labNoItems stays.
+            // device items are disposed, which removes them, so labNoItems stays.
             for (int index = Controls.Count - 1; index >= 0; index--)
             {
-                if (Controls[index] is UsItemDeviceList) Controls.Remove(Controls[index]);
+                if (Controls[index] is UsItemDeviceList) Controls[index].Dispose();
             }
 
             // Items are added in reverse with Dock Top. WinForms docks the last-added child at the

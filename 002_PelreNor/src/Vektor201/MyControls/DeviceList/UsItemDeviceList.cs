@@ -153,9 +153,12 @@ namespace Vektor201.MyControls.DeviceList
 
             // Paints at once on a Graphics from CreateGraphics instead of waiting for a paint
             // message; the handler never reads the empty rectangle.
-            PaintEventArgs pe = new PaintEventArgs(this.CreateGraphics(), new Rectangle());
+            using (Graphics g = this.CreateGraphics())
+            {
+                PaintEventArgs pe = new PaintEventArgs(g, new Rectangle());
 
-            UsItemDeviceList_Paint(this, pe);
+                UsItemDeviceList_Paint(this, pe);
+            }
         }
 
 
@@ -198,20 +201,21 @@ namespace Vektor201.MyControls.DeviceList
 
             // Fills the whole row with the selection colour, which is transparent when the row is
             // unselected.
-            e.Graphics.FillRectangle(new SolidBrush(GetColorFon()), new Rectangle(0, 0, this.Width, this.Height));
+            using (SolidBrush fon = new SolidBrush(GetColorFon())) e.Graphics.FillRectangle(fon, new Rectangle(0, 0, this.Width, this.Height));
 
             // The edit panel takes the same colour so that it blends into the row.
             panelEditDescription.BackColor = GetColorFon();
 
-            e.Graphics.DrawRectangle(GetColorBorder(), new Rectangle(1, 1, this.Width - 2, this.Height - 2));
+            using (Pen border = GetColorBorder()) e.Graphics.DrawRectangle(border, new Rectangle(1, 1, this.Width - 2, this.Height - 2));
 
 
             // The main line is drawn at x 10, y shiftZone (10); the description line is drawn at y
             // shiftDescription (30).
-            e.Graphics.DrawString(s1, myFont, new SolidBrush(Color.Black), new Point(resuluX, shiftZone));
+            e.Graphics.DrawString(s1, myFont, Brushes.Black, new Point(resuluX, shiftZone));
 
             // The drawn description is skipped while the text box is shown in its place.
-            if (panelEditDescription.Visible == false) e.Graphics.DrawString("Описание: " + CurrentDevice.Name, myFont, new SolidBrush(Color.Black), new Point(resuluX, shiftDescription));
+            if (panelEditDescription.Visible == false) e.Graphics.DrawString("Описание: " + CurrentDevice.Name, myFont, Brushes.Black, new Point(resuluX, shiftDescription));
+            myFont.Dispose();
 
             FlagLoadTrue();
         }

@@ -143,9 +143,11 @@ namespace Vektor201.MyControls.KeyList
         /// </summary>
         public void ReDrawItem()
         {
-            var g = this.CreateGraphics();
-            PaintEventArgs e = new PaintEventArgs(g, new Rectangle());
-            UsItemKeyList_Paint(this, e);
+            using (var g = this.CreateGraphics())
+            {
+                PaintEventArgs e = new PaintEventArgs(g, new Rectangle());
+                UsItemKeyList_Paint(this, e);
+            }
         }
 
         /// <summary>
@@ -178,17 +180,18 @@ namespace Vektor201.MyControls.KeyList
 
             Font fontZone = new Font(Font.FontFamily, 10);
 
-            e.Graphics.FillRectangle(new SolidBrush(GetColorFon()), new Rectangle(0, 0, Width, Height));
-            e.Graphics.DrawRectangle(this.GetColorBorder(), new Rectangle(1, 1, Width - 2, Height - 2));
+            using (SolidBrush fon = new SolidBrush(GetColorFon())) e.Graphics.FillRectangle(fon, new Rectangle(0, 0, Width, Height));
+            using (Pen border = this.GetColorBorder()) e.Graphics.DrawRectangle(border, new Rectangle(1, 1, Width - 2, Height - 2));
             this.panelEditDescription.BackColor = this.GetColorFon();
-            e.Graphics.DrawString(text, fontZone, new SolidBrush(Color.Black), new Point(10, this.shiftZone));
+            e.Graphics.DrawString(text, fontZone, Brushes.Black, new Point(10, this.shiftZone));
             
             // The description is drawn only when the edit panel is hidden, because the panel
             // occupies the same place.
             if (!panelEditDescription.Visible)
             {
-                e.Graphics.DrawString("Описание: " + CurrentKey.Description, fontZone, new SolidBrush(Color.Black), new Point(10, this.shiftDescription));
+                e.Graphics.DrawString("Описание: " + CurrentKey.Description, fontZone, Brushes.Black, new Point(10, this.shiftDescription));
             }
+            fontZone.Dispose();
 
             FlagLoadTrue();
         }

@@ -77,11 +77,11 @@ namespace Vektor201.MyControls.KeyList
                 throw new Exception("Список ключей == null");
             }
 
-            // Removes only item controls and keeps labNoItems; walking backwards keeps the indices
-            // of controls not yet checked stable while items are removed.
+            // Disposes (and so removes) only item controls and keeps labNoItems; walking backwards
+            // keeps the indices of controls not yet checked stable while items are removed.
             for (int i = Controls.Count - 1; i >= 0; i--)
             {
-                if (Controls[i] is UsItemKeyList) Controls.Remove(Controls[i]);
+                if (Controls[i] is UsItemKeyList) Controls[i].Dispose();
             }
 
             // Keys are added last to first because WinForms docks the last-added Dock Top control
