@@ -158,8 +158,9 @@ namespace Tests
             d[0] = type; d[1] = 0x3A; d[2] = 0x12;
             d[8] = 0x81; d[9] = 0x01;
             d[15] = 1; d[16] = 2; d[17] = 0x0A; d[18] = 0xFF;
-            Encoding.ASCII.GetBytes("MTS").CopyTo(d, 19);
-            d[27] = 80; d[29] = 0x10; d[30] = 0x27;
+            Encoding.ASCII.GetBytes("MegaFon").CopyTo(d, 19);
+            Encoding.ASCII.GetBytes("Beeline").CopyTo(d, 82);
+            d[145] = 80; d[147] = 0x10; d[148] = 0x27;
             return d;
         }
 
@@ -176,8 +177,8 @@ namespace Tests
             StateModemItems ge = m.StateModems[0], wifi = m.StateModems[1];
             Assert.Equal(new[] { 1, 2 }, m.StateModems.Select(x => x.Number));
             Assert.Equal(StateModemItems.EnTypeModem.WiFi, wifi.Type);
-            Assert.Equal(new object[] { StateModemItems.EnStateCanals.Working, true, StateModemItems.EnStateCanals.Working, false, "MTS", 80, 10000 },
-                new object[] { ge.StateEthernet, ge.StateEthernetFault, ge.StateSMS1, ge.StateSMS1Fault, ge.NameOperatorAndTDWiFi, ge.SignalGSM1AndWiFi, ge.BalansSim1 });
+            Assert.Equal(new object[] { StateModemItems.EnStateCanals.Working, true, StateModemItems.EnStateCanals.Working, false, "MegaFon", "Beeline", 80, 10000 },
+                new object[] { ge.StateEthernet, ge.StateEthernetFault, ge.StateSMS1, ge.StateSMS1Fault, ge.NameOperatorAndTDWiFi, ge.NameOperator2, ge.SignalGSM1AndWiFi, ge.BalansSim1 });
             Assert.Equal("10.0.0.5", ge.EthernetIP);
             Assert.Equal("AA-BB", wifi.EthernetMAC);
             string text = ge.ToString();
@@ -243,6 +244,15 @@ namespace Tests
             back.FillObject(b, p);
             Assert.Equal(new[] { (int)line, 2, 1, 1, 1, 1, 1, 3 },
                 new[] { (int)back.TypeLine, back.DelSet, back.NotmFire, back.NotmSecury, back.Silent, back.DelSir, back.DelIn, back.DelAlarm });
+        }
+
+        [Fact]
+        public void ZoneTypeComesFromTheGivenPanelsDevices()
+        {
+            Pribor other = new Pribor(StaticData.CountZone, StaticData.CountDevice);
+            other.Devices[0].KodeDevice = RDevice.EnTypeDevice.OSTR;
+            other.Devices[0].SetZoneToDevice(2, true);
+            Assert.Equal((int)typeZonePribor.AddressNotification, new Zone(1).GetBytes(new byte[3], other)[0] & 7);
         }
 
         [Fact]
@@ -317,6 +327,15 @@ namespace Tests
             Assert.Equal(new byte[] { 1, 2, 3, 0, 9, 0 }, back.MaskZone);
         }
 
+        [Fact]
+        public void ChannelZoneIsSetAndTestedByOneBasedNumber()
+        {
+            ChannelConnect c = new ChannelConnect();
+            c.SetZoneToRele(9, true);
+            Assert.True(c.IsZoneToRele(9));
+            Assert.Equal("9", c.DisplayMaskZone(c.MaskZone));
+        }
+
         [Theory]
         [InlineData(ChannelConnect.EnTypeChannelCommunication.ZoneSostStateButton3, 0x09)]
         [InlineData(ChannelConnect.EnTypeChannelCommunication.NoneUse, 0x00)]
@@ -324,9 +343,10 @@ namespace Tests
         {
             ChannelConnect c = new ChannelConnect { Type = type, RefToZone = false, Delay = 5 };
             c.MaskZone[0] = 0xFF;
-            byte[] b = c.GetBytes(new byte[8]);
+            byte[] b = c.GetBytes(Enumerable.Repeat((byte)0xEE, 8).ToArray());
             Assert.Equal(first, b[0]);
-            Assert.Equal(0, b[1]);
+            Assert.Equal(new byte[3], b.Skip(1).Take(3));
+            Assert.Equal(0, b[7]);
             Assert.Equal(new byte[6], c.MaskZone);
             Assert.Equal(type, c.Type);
         }
@@ -360,6 +380,7 @@ namespace Tests
             back.FillObject(b);
             Assert.True(back.Fire && back.Call && !back.Fault);
             Assert.Equal("+79001234567", back.Phone);
+            Assert.Equal(b, back.GetBytes());
             back.IsUse = true;
             back.FillObject(new byte[] { 1, 0 });
             Assert.False(back.IsUse);
@@ -426,6 +447,24 @@ namespace Tests
                 Assert.Equal(new[] { 0, 56 }, DataPacketProcedures.GetListPacketFromReadData().Select(x => x.Address));
             }
             finally { DataPacketProcedures.countByteData = count; }
+        }
+
+        [Fact]
+        public void WholeImageOf2048BytesEndsWithAShortPacket()
+        {
+            byte[] image = Enumerable.Range(0, 2048).Select(i => (byte)i).ToArray();
+            List<UsbPacket> write = DataPacketProcedures.GetListPacketFromDataArray(image).ToList();
+            Assert.Equal(37, write.Count);
+            Assert.Equal(image.Skip(2016), write[36].Data);
+        }
+
+        [Fact]
+        public void RawPacketStructureTakesTheDataAfterItsSixByteHeader()
+        {
+            byte[] raw = Enumerable.Range(0, 64).Select(i => (byte)i).ToArray();
+            PacketPriborStructure s = new PacketPriborStructure(raw);
+            Assert.Equal(new object[] { 1, 0x0504, 58 }, new object[] { s.CMD, s.Address, s.LengthData });
+            Assert.Equal(raw.Skip(6), s.Data);
         }
 
         [Theory]

@@ -208,8 +208,8 @@ namespace libObjects
 		}
 		public void SetZoneToRele(int zone, bool value)
 		{
-			// Here zone is used directly as a 0-based bit index, unlike IsZoneToRele(int): zone 9
-			// sets bit 1 of byte 1.
+			// Here zone is 1-based, as in IsZoneToRele(int): zone 9 sets bit 0 of byte 1.
+			zone--;
 			int indexByte = zone / 8;
 			int subBit = zone - indexByte * 8;
 			MaskZone[indexByte] = BitOperation.SetValueToByte(MaskZone[indexByte], value ? 1 : 0, subBit);
@@ -220,10 +220,11 @@ namespace libObjects
 		public byte[] GetBytes(byte[] data, bool isClearArray = true)
 		{
 			// data must hold at least 8 bytes; byte 0 ends up as the raw type value.
+			if (isClearArray) ArrayOperation.FillByteArrayValue(data, 0);
 			data[0] = BitOperation.SetValueToByte(data[0], (int)Type, 0);
 			data[0] = (byte)((int)Type);
 			// The two button-driven types carry no zone link or times. The object is reset with
-			// only its type kept, and data bytes 1-7 are not written.
+			// only its type kept, and data bytes 1-7 are not written (cleared when isClearArray).
 			if (Type == EnTypeChannelCommunication.ZoneSostStateButton3 || Type == EnTypeChannelCommunication.ZoneSostDisableButton4)
 			{
 				EnTypeChannelCommunication tmpType = Type;
@@ -236,7 +237,7 @@ namespace libObjects
 				data[0] = BitOperation.SetValueToByte(data[0], RefToZone ? 1 : 0, 4);
 
 				// Only the first three mask bytes (zones 1-24) are sent. When the link is off, the
-				// object's mask is cleared and data bytes 1-3 keep whatever the caller left there.
+				// object's mask is cleared and data bytes 1-3 are not written (cleared when isClearArray).
 				if (RefToZone) Array.Copy(MaskZone, 0, data, 1, 3);
 				else ArrayOperation.FillByteArrayValue(MaskZone, 0);
 

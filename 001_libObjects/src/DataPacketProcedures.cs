@@ -65,18 +65,18 @@ namespace libObjects
         public static IEnumerable<UsbPacket> GetListPacketFromDataArray(byte[] data)
         {
             // This is an iterator, so nothing is built until the result is enumerated. Each step
-            // builds a new 60-byte payload: a 4-byte offset followed by 56 data bytes.
+            // builds a new payload: a 4-byte offset followed by 56 data bytes, fewer in the last one.
             int countPacket = GetCountPacket();
             for (int i = 0; i < countPacket; i++)
             {
-                byte[] packetData = new byte[lengthDataPacketWrite + 4];
+                int lengthdata = Math.Min(lengthDataPacketWrite, countByteData - i * lengthDataPacketWrite);
+                byte[] packetData = new byte[lengthdata + 4];
                 // The offset is the byte position in the image, written by BitConverter in machine
                 // byte order. Packet 2 carries offset 112.
                 byte[] address = BitConverter.GetBytes(i * lengthDataPacketWrite);
                 Array.Copy(address, 0, packetData, 0, address.Length);
-                // The last packet copies a full 56 bytes from offset 2016, so data must be at
-                // least 2072 bytes long, or Array.Copy throws during enumeration.
-                Array.Copy(data, i * lengthDataPacketWrite, packetData, address.Length, lengthDataPacketWrite);
+                // The last packet copies only the 32 bytes left from offset 2016.
+                Array.Copy(data, i * lengthDataPacketWrite, packetData, address.Length, lengthdata);
                 yield return new UsbPacket(UsbPacket.EnTypePacket.ConfigSet, packetData);
             }
         }
@@ -245,7 +245,7 @@ namespace libObjects
             LengthPacket = packet.Length;
             // The command number is byte 1 of the raw packet.
             CMD = packet[1];
-            LengthData = LengthPacket - 4;
+            LengthData = LengthPacket - 6;
             // The address is a signed 16-bit value from bytes 4 and 5, so values above 0x7FFF
             // become negative.
             Address =  BitConverter.ToInt16(packet,4);

@@ -45,8 +45,8 @@ namespace libObjects
 
         /// <summary>
         /// A block starting 1, 0 only marks the channel unused and leaves the other properties as
-        /// they were. Otherwise bits 2–6 of the first byte give Fire, Fault, Post, Other and Call,
-        /// while EmergencyChannel, TextView and IsUse are not read. data needs at least two bytes.
+        /// they were. Otherwise the channel is marked used and bits 0–6 of the first byte give
+        /// EmergencyChannel, TextView, Fire, Fault, Post, Other and Call. data needs at least two bytes.
         /// </summary>
         public void FillObject(byte[] data)
         {
@@ -56,6 +56,9 @@ namespace libObjects
             }
             else
             {
+                this.IsUse = true;
+                this.EmergencyChannel = Convert.ToBoolean(BitOperation.GetValueFromByte(data[0], 0, 1));
+                this.TextView = Convert.ToBoolean(BitOperation.GetValueFromByte(data[0], 1, 1));
                 this.Fire = Convert.ToBoolean(BitOperation.GetValueFromByte(data[0], 2, 1));
                 this.Fault = Convert.ToBoolean(BitOperation.GetValueFromByte(data[0], 3, 1));
                 this.Post = Convert.ToBoolean(BitOperation.GetValueFromByte(data[0], 4, 1));

@@ -24,8 +24,8 @@ namespace libObjects
         public byte[] SerNum { get; set; } = new byte[4];          
 
         /// <summary>
-        /// Main status block passed to the constructor. ParseData reads offsets up to 85, so the
-        /// block must be at least 86 bytes long.
+        /// Main status block passed to the constructor. ParseData reads offsets up to 150, so the
+        /// block must be at least 151 bytes long.
         /// </summary>
         private byte[] data;
 
@@ -142,18 +142,18 @@ namespace libObjects
             // Decodes 63 bytes starting at offset 19 and ends the name at the first NUL.
             NameOperatorAndTDWiFi = GetStringFromArr(data, 19, 63);
 
-            // Reading 63 bytes from offset 23 is what sets the 86-byte minimum for the block.
-            NameOperator2 = GetStringFromArr(data, 23, 63);
+            // The second name follows the first, 63 bytes from offset 82.
+            NameOperator2 = GetStringFromArr(data, 82, 63);
             
             // Signal levels are raw byte values from 0 to 255; the reports print them followed by
             // a percent sign.
-            SignalGSM1AndWiFi = data[27];
-            SignalGSM2 = data[28];
+            SignalGSM1AndWiFi = data[145];
+            SignalGSM2 = data[146];
             // Balances are 16-bit unsigned values read in machine byte order, which is
-            // little-endian on usual hosts. Example: bytes 0x10 and 0x27 at offsets 29 and 30 give
+            // little-endian on usual hosts. Example: bytes 0x10 and 0x27 at offsets 147 and 148 give
             // 10000.
-            BalansSim1 = BitConverter.ToUInt16(data, 29);
-            BalansSim2 = BitConverter.ToUInt16(data, 31);
+            BalansSim1 = BitConverter.ToUInt16(data, 147);
+            BalansSim2 = BitConverter.ToUInt16(data, 149);
 
         }
 

@@ -163,9 +163,7 @@ namespace libObjects
             // zone is NoUse.
             if (pribor.Devices.Any(x => x.IsZoneToDevice(this.NummLine)))
             {
-                // This check scans StaticData.Pribor.Devices, while the test above scans the
-                // pribor argument.
-                if (StaticData.Pribor.Devices.Any(x => RDevice.StaticDevice.GetTypeZoneByDevice(x) == EnTypeZone.AddressNotification && x.NumberZone() == NummLine))
+                if (pribor.Devices.Any(x => RDevice.StaticDevice.GetTypeZoneByDevice(x) == EnTypeZone.AddressNotification && x.NumberZone() == NummLine))
                 {
                     TypeLine = typeZonePribor.AddressNotification;
                 }
