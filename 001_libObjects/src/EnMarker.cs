@@ -41,7 +41,7 @@ namespace libObjects
 		[System.ComponentModel.Description("Состояние(статус) прибора")]
 		StatePribor = 0x07,
 		A8 = StatePribor,
-		[System.ComponentModel.Description("Состояние(статус) прибора")]
+		[System.ComponentModel.Description("Состояние(статус) зон")]
 		StateZone = 0x08,
 		[System.ComponentModel.Description("Состояние коммуникаторов ")]
 		StateModemGen = 0x09,
