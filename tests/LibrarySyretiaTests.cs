@@ -75,6 +75,18 @@ namespace Tests
             finally { File.Delete(file); }
         }
 
+        [Fact]
+        public void CsvImportOfAnEmptyFileGivesAnEmptyTable()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                DataTable t = ExcelWork.ImportFromCSV(file, true);
+                Assert.Equal(0, t.Columns.Count + t.Rows.Count);
+            }
+            finally { File.Delete(file); }
+        }
+
         [Theory]
         [InlineData("Ёё", new byte[] { 197, 229 }, "Ее")]
         [InlineData("AZ 09", new byte[] { 65, 90, 32, 48, 57 }, "AZ 09")]

@@ -55,7 +55,7 @@ namespace LibrarySYRETIA
                 this.BeginInvoke(new Action(() =>
                 {
                     //изменяет GifImage => gifImage
-                    GetNextFrame();
+                    GetNextFrame().Dispose();
                 }));
                 //так панель будем перерисовывать в другом потоке, мимо потока создания формы
                 //потоки имеют состояния, если они запущены, готовы к запуску, приостановлены, остановлены...
@@ -95,6 +95,7 @@ namespace LibrarySYRETIA
 
         public void Start()
         {
+            timer?.Dispose();
             timer = new System.Threading.Timer(CallBackTimer, stateTimer, 0, FrameRate);
         }
         public void Stop()

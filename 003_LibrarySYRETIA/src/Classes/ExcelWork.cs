@@ -20,9 +20,11 @@ namespace LibrarySYRETIA.Classes
         public static DataTable ImportFromCSV(string fileName, bool first_row_is_column_name)
         {
             DataTable dt = new DataTable();
-            TextReader reader = new StreamReader(fileName, Encoding.GetEncoding(1251));
+            using TextReader reader = new StreamReader(fileName, Encoding.GetEncoding(1251));
             string line = "";
             line = reader.ReadLine();
+            // An empty file gives an empty table.
+            if (line == null) return dt;
             // создаем колонки 
             string[] values = line.Split(separator);
             // The first line fixes the column count; without header names the columns are

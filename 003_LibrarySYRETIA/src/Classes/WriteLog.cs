@@ -23,6 +23,7 @@ namespace LibrarySYRETIA.Classes
                 if(path == "")
                     throw new Exception("CreateStream переменная path == \"\"");
                 // Opening a StreamWriter on a path overwrites any existing file.
+                stream?.Dispose();
                 stream = new StreamWriter(path);
             }
         }
