@@ -126,6 +126,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ContentBlockShowsItsZonePanel()
+        {
+            using (Form form = new Form())
+            {
+                ContentBlock block = new ContentBlock();
+                form.Controls.Add(block);
+                form.Show();
+                block.ActivatePanelSetZone();
+                Assert.True(Ui.Find<System.Windows.Forms.Panel>(block, "panelSetZone").Visible);
+            }
+        }
+
+        [Fact]
         public void UsItemDeleteRaisesClickDeleteWithItself()
         {
             usItem item = new usItem(new NV<int>("Зона 1", 1, 0));

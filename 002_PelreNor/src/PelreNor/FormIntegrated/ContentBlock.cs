@@ -463,7 +463,7 @@ namespace PelreNor.FormIntegrated
 
         public void ActivatePanelSetZone()
         {
-            panelSetZone.Visible = false;
+            panelSetZone.Visible = true;
         }
 
         /// <summary>
