@@ -88,6 +88,14 @@ namespace Tests
                 Ui.Find<CheckBox>(tile, "chSilent").Checked = true;
                 Ui.Find<CheckBox>(tile, "chNotmSecury").Checked = false;
                 Ui.Click(Ui.Find<Control>(Ui.All<PelreNor.UserControls.usZone>(form).First(x => x._indexZone == 1), "panelSilent"));
+                // Zone 1 through its row: security, closed door; the attribute shows the 96 s delay.
+                PelreNor.UserControls.usZone row = Ui.All<PelreNor.UserControls.usZone>(form).First(x => x._indexZone == 0);
+                Ui.Click(Ui.Find<Label>(row, "labType"));
+                Ui.Find<ComboBox>(row, "cb").SelectedIndex = 1;
+                Ui.Click(Ui.Find<Label>(row, "labMode"));
+                Ui.Find<ComboBox>(row, "cb").SelectedIndex = 1;
+                Ui.Click(Ui.Find<Label>(row, "labAtribut"));
+                Assert.Equal("96 сек", Ui.Find<Label>(row, "labAtribut").Text);
                 Pump();
                 Write(form);
             }

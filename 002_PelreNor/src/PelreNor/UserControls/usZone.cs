@@ -180,10 +180,8 @@ namespace PelreNor.UserControls
                             libObjects.StaticData.Pribor.Zones[_indexZone].Mode == 0x03)
                         {
                             int delSet = libObjects.StaticData.Pribor.Zones[_indexZone].DelSet;
-                            // This entry and the 96 s entry both have value 3. With DelSet at 3,
-                            // getSelectValue returns this first caption, while fillCB ends up
-                            // selecting the later one.
-                            listValue.Add(new NV("Закрытая дверь", 3, delSet));
+                            // DelSet codes are 0 for no delay, 1 for 32, 2 for 64 and 3 for 96.
+                            listValue.Add(new NV("Закрытая дверь", 0, delSet));
                             listValue.Add(new NV("32 сек", 1, delSet));
                             listValue.Add(new NV("64 сек", 2, delSet));
                             listValue.Add(new NV("96 сек", 3, delSet));
