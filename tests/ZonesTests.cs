@@ -116,6 +116,26 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ZoneGridOfFiftyZonesReadsItsMask()
+        {
+            int count = StaticData.CountZone;
+            StaticData.CountZone = 50;
+            try
+            {
+                using (UsPanelZone grid = new UsPanelZone())
+                {
+                    grid.DrawForm(new Pribor(50, 0).Zones);
+                    grid.ActivationItemNumber(50);
+                    Assert.Equal(0x02, grid.GetSelectMaskZone()[6]);
+                }
+            }
+            finally
+            {
+                StaticData.CountZone = count;
+            }
+        }
+
         /// <summary>
         /// Chooses zone 1 in the grid of the tactics page and starts its edit.
         /// </summary>

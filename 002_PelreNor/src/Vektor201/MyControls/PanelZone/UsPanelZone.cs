@@ -346,18 +346,20 @@ namespace Vektor201.MyControls.PanelZone
         }
 
         /// <summary>
-        /// The array has one bit per tile, rounded up to whole bytes: 20 tiles need 20/8 = 2 bytes
-        /// plus one more for the remaining 4 bits, so 3 bytes. Zone NummLine n maps to byte (n-1)/8
-        /// and bit (n-1)%8, so zone 11 is bit 2 of byte 1. Every tile's bit is written through
-        /// BitOperation.SetValueToByte, whether the tile is selected or not.
+        /// The array has one bit per zone up to the highest tile's NummLine, rounded up to whole
+        /// bytes: 20 zones need 20/8 = 2 bytes plus one more for the remaining 4 bits, so 3 bytes.
+        /// Zone NummLine n maps to byte (n-1)/8 and bit (n-1)%8, so zone 11 is bit 2 of byte 1.
+        /// Every tile's bit is written through BitOperation.SetValueToByte, whether the tile is
+        /// selected or not.
         /// </summary>
         public byte[] GetSelectMaskZone()
         {
             var items = this.panelContent.Controls.OfType<UsPanelZoneItem>().ToList();
+            var count = items.Select(x => x.CurrentZone.NummLine).DefaultIfEmpty(0).Max();
 
-            var result = new byte[items.Count / 8];
-            if (items.Count % 8 != 0)
-                result = new byte[items.Count / 8 + 1];
+            var result = new byte[count / 8];
+            if (count % 8 != 0)
+                result = new byte[count / 8 + 1];
 
             foreach (var item in items)
             {                
