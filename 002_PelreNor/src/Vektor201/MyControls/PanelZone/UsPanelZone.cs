@@ -121,7 +121,8 @@ namespace Vektor201.MyControls.PanelZone
             if (ListZone == null)
                 return;
 
-            panelContent.Controls.Clear();
+            while (panelContent.Controls.Count > 0)
+                panelContent.Controls[0].Dispose();
 
             if (StaticData.CountZone == 50)
             {
