@@ -48,14 +48,15 @@ namespace Vektor201.MyControls.TakticaPanel {
 
         
         /// <summary>
-        /// A null zone skips UpdateForm, so the controls keep their previous values, but ChangeZone
-        /// still fires. For a non-null zone, listeners get ChangeZone once from UpdateForm and
-        /// again here.
+        /// A null zone clears the controls through UpdateForm and fires ChangeZone once. For a
+        /// non-null zone, listeners get ChangeZone once from UpdateForm and again here.
         /// </summary>
         public void DrawForm(Zone zone) {
             isLoad = true;
             CurrentZone = zone;
             if (zone == null) {
+                UpdateForm();
+                isLoad = false;
                 ChangeZone?.Invoke(this);
                 return;
             }
