@@ -388,8 +388,8 @@ namespace PelreNor.FormIntegrated
             if (Zone.State == libObjects.Zone.EnStateItemZoneDisplay.Select)
             {
                 var r = new Rectangle(0, 0, this.Width, this.Height);
-                Brush b = new SolidBrush(Color.Green); // создаем кисть
-                graf.FillRectangle(b, r); // Заполняем прямоугольник
+                using (Brush b = new SolidBrush(Color.Green)) // создаем кисть
+                    graf.FillRectangle(b, r); // Заполняем прямоугольник
             }
         }
 

@@ -89,9 +89,12 @@ namespace Vektor201.MyControls.PanelZone
             int x = Width / 2 - (int)e.Graphics.MeasureString(numberZone, font).Width / 2;
             int y = Height / 2 - (int)e.Graphics.MeasureString(numberZone, font).Height / 2;
 
-            e.Graphics.FillRectangle(new SolidBrush(CurrentZone.GetColorFont(Select)), new Rectangle(0, 0, Width, Height));
-            e.Graphics.DrawRectangle(new Pen(CurrentZone.GetColorBorder(Select), 4), new Rectangle(0, 0, Width, Height));
-            e.Graphics.DrawString(numberZone, font, new SolidBrush(Color.Black), new Point(x, y));
+            using (var brush = new SolidBrush(CurrentZone.GetColorFont(Select)))
+                e.Graphics.FillRectangle(brush, new Rectangle(0, 0, Width, Height));
+            using (var pen = new Pen(CurrentZone.GetColorBorder(Select), 4))
+                e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, Width, Height));
+            e.Graphics.DrawString(numberZone, font, Brushes.Black, new Point(x, y));
+            font.Dispose();
         }
     }
 }
