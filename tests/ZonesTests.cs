@@ -88,6 +88,14 @@ namespace Tests
                 Ui.Find<CheckBox>(tile, "chSilent").Checked = true;
                 Ui.Find<CheckBox>(tile, "chNotmSecury").Checked = false;
                 Ui.Click(Ui.Find<Control>(Ui.All<PelreNor.UserControls.usZone>(form).First(x => x._indexZone == 1), "panelSilent"));
+                // Zone 1 through its row: security, closed door; the attribute shows the 96 s delay.
+                PelreNor.UserControls.usZone row = Ui.All<PelreNor.UserControls.usZone>(form).First(x => x._indexZone == 0);
+                Ui.Click(Ui.Find<Label>(row, "labType"));
+                Ui.Find<ComboBox>(row, "cb").SelectedIndex = 1;
+                Ui.Click(Ui.Find<Label>(row, "labMode"));
+                Ui.Find<ComboBox>(row, "cb").SelectedIndex = 1;
+                Ui.Click(Ui.Find<Label>(row, "labAtribut"));
+                Assert.Equal("96 сек", Ui.Find<Label>(row, "labAtribut").Text);
                 Pump();
                 Write(form);
             }
@@ -105,6 +113,26 @@ namespace Tests
                 Assert.True(Ui.Find<CheckBox>(tile, "chDelIn").Checked);
                 Assert.True(Ui.Find<CheckBox>(tile, "chSilent").Checked);
                 Assert.False(Ui.Find<CheckBox>(tile, "chNotmSecury").Checked);
+            }
+        }
+
+        [Fact]
+        public void ZoneGridOfFiftyZonesReadsItsMask()
+        {
+            int count = StaticData.CountZone;
+            StaticData.CountZone = 50;
+            try
+            {
+                using (UsPanelZone grid = new UsPanelZone())
+                {
+                    grid.DrawForm(new Pribor(50, 0).Zones);
+                    grid.ActivationItemNumber(50);
+                    Assert.Equal(0x02, grid.GetSelectMaskZone()[6]);
+                }
+            }
+            finally
+            {
+                StaticData.CountZone = count;
             }
         }
 
