@@ -148,14 +148,26 @@ namespace Tests
         [Fact]
         public void LinkRulesAreAddedEditedDeletedWrittenAndReadBack()
         {
+            Ui.All<TabControl>(form).First().SelectedTab = Ui.All<TabPage>(form).First(x => x.Name == "tpLinks");
             ItemRule added = Ui.All<ItemRule>(form).Last();
+            bool valid = false;
+            added.isValid += x => valid = x;
             Ui.Click(Ui.Find<Button>(added, "btAdd"));
-            Assert.Equal("Modem", Ui.Find<ComboBox>(added, "cbInterfice").Text);
+            ComboBox interfice = Ui.Find<ComboBox>(added, "cbInterfice");
+            Assert.Equal("Modem", interfice.Text);
+            // Switched to PPK and back, only the address and port count.
+            interfice.SelectedIndex = 0;
+            interfice.SelectedIndex = 6;
             Ui.Find<TextBox>(added, "tbipAddress").Text = "10.0.0.5";
             Ui.Find<TextBox>(added, "tbPort").Text = "5000";
             Ui.Find<ComboBox>(added, "cbInterval").SelectedIndex = 15;
+            Assert.True(valid);
             ItemRule ppk = Ui.All<ItemRule>(form).ElementAt(1);
+            ppk.isValid += x => valid = x;
             Ui.Find<TextBox>(ppk, "tbAddress").Text = "34";
+            Assert.True(valid);
+            ppk.ChangeMaskInterfice(new[] { false, false, true, false });
+            Assert.Equal(new[] { "7", "PPK" }, new[] { Ui.Find<ComboBox>(ppk, "cbInterfice").Items.Count.ToString(), Ui.Find<ComboBox>(ppk, "cbInterfice").Text });
             ppk.ChangeMaskInterfice(new bool[4]);
             Assert.Equal(8, Ui.Find<ComboBox>(ppk, "cbInterfice").Items.Count);
             Ui.Click(Ui.Find<Button>(Ui.All<ItemRule>(form).First(), "btDel"));

@@ -108,7 +108,7 @@ namespace PelreNor.UserControls.TableRulesModem
 
 			// Items are added in enum order, so i is also the combo index. Selecting the entry
 			// equal to link.Interfice raises the selection-changed handler.
-			List<Link.LinkType> list = Enum.GetValues(enumLinkTypes).OfType<Link.LinkType>().ToList();
+			List<Link.LinkType> list = Enum.GetValues(enumLinkTypes).OfType<Link.LinkType>().Where(x => names.Contains(x.ToString())).ToList();
 			cbInterfice.Items.Clear();
 			for (int i = 0; i < list.Count; i++)
 			{
@@ -126,7 +126,7 @@ namespace PelreNor.UserControls.TableRulesModem
             if (link == null)
                 return;
             // Expects cbInterfice to have a selection. The chosen interface decides which of the
-            // two overlapping panels is brought to the top.
+            // two overlapping panels is shown and brought to the top; the other is hidden.
             switch(GetInterficeToCBSelect())
             {
 				case Link.LinkType.PPK:
@@ -134,6 +134,7 @@ namespace PelreNor.UserControls.TableRulesModem
 				case Link.LinkType.PPU:
 				case Link.LinkType.AP:
                 panelText.Visible = true;
+                panelIp.Visible = false;
                 panelText.BringToFront();
 				tbAddress.Text = link.Pcn.Address;
                 break;
@@ -143,6 +144,7 @@ namespace PelreNor.UserControls.TableRulesModem
 				case Link.LinkType.PCPU:
 				case Link.LinkType.Modem:
 				panelIp.Visible = true;
+				panelText.Visible = false;
 				panelIp.BringToFront();
                 tbipAddress.Text = link.Pcn.Address;
                 tbPort.Text = link.Pcn.Port.ToString();
@@ -282,7 +284,7 @@ namespace PelreNor.UserControls.TableRulesModem
             link = new Link();
             DefaultValues();
             SetPanelSettOrEmpty();
-            cbInterfice.SelectedIndex = (int)link.Interfice;
+            fillInterfice();
             if (ApplyLink != null)
                 ApplyLink(this, new EventArgs());
         }

@@ -41,7 +41,8 @@ namespace PelreNor.UserControls.TableRulesModem
             // The caller's list itself is stored, and old rows are discarded before the rebuild.
             listLink = list;
             maskInterfice = _maskInterfice;
-            panelContent.Controls.Clear();
+            while (panelContent.Controls.Count > 0)
+                panelContent.Controls[0].Dispose();
             foreach (Link item in listLink)
             {
                 AddItem(item);
@@ -119,6 +120,7 @@ namespace PelreNor.UserControls.TableRulesModem
         {
             panelContent.Controls.Remove(item);
             listLink.Remove(((ItemRule)item).CurrentLink);
+            item.Dispose();
             int i = 0;
             foreach (Control cont in panelContent.Controls)
             {
