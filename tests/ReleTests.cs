@@ -94,6 +94,12 @@ namespace Tests
             UsItemReleList rele = Rele(1);
             Ui.Click(Ui.Find<Button>(Header, "btMoveDevice"));
             Ui.Click(rele);
+            // Zone binding cancelled: the editor opens again on the device binding.
+            Ui.Find<RadioButton>(rele, "rbZone").Checked = true;
+            Ui.Click(Ui.Find<Button>(Header, "btCancel"));
+            Ui.Click(Ui.Find<Button>(Header, "btMoveDevice"));
+            Assert.True(Ui.Find<RadioButton>(rele, "rbPribor").Checked);
+            Ui.Click(rele);
             Ui.Find<RadioButton>(rele, "rbZone").Checked = true;
             Ui.Click(Ui.Find<Button>(Header, "btOk"));
             Assert.True(Ui.Until(() => boxes == 1));
@@ -143,6 +149,22 @@ namespace Tests
             Assert.False(Ui.All<UsBlockItemRele>(page).Single(x => x.CurrentBlock.Address == 43).Visible);
             Write();
             Assert.Contains("block 06 09 00 00 00 01 01 01 01 09 2A 00 00 11 22 33 44 09 2B 00 00 00 00 00 00 ", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void PanelsOwnBlockMissingFromTheListIsDrawnExpandedAndKept()
+        {
+            UsReleList list = new UsReleList();
+            list.DrawForm(new System.Collections.Generic.List<BlockExtension> { new BlockExtension { Address = 42 } }, new System.Collections.Generic.List<ChannelConnect>(), null);
+            UsBlockItemRele own = Ui.All<UsBlockItemRele>(list).Single();
+            own.ReDrawItem();
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(own, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Assert.True(own.IsExpand());
+            list.DeleteSelectBlocks();
+            Assert.True(Ui.Until(() => boxes == 1));
+            own.CollapsedBlock();
+            Assert.False(own.IsExpand());
         }
 
         [Fact]

@@ -83,8 +83,9 @@ namespace Vektor201.MyControls.ReleList
             {
                 CollapsedBlock();
             }
-            CurrentBlock.IsAdd = false;
-            ClickBlock(this);
+            if (CurrentBlock != null)
+                CurrentBlock.IsAdd = false;
+            ClickBlock?.Invoke(this);
         }
         #endregion
 
@@ -342,10 +343,10 @@ namespace Vektor201.MyControls.ReleList
         /// <summary>
         /// Сюра развернут или не ?
         /// </summary>
-        /// <returns>Is clopsed</returns>
+        /// <returns>Is expanded</returns>
         public bool IsExpand()
         {
-            return this.Height == 0;
+            return this.Height != heightCaption;
         }
         /// <summary>
         /// Выделить всe элементы 
@@ -396,8 +397,8 @@ namespace Vektor201.MyControls.ReleList
             // Paints at once through a Graphics from CreateGraphics instead of waiting for
             // Invalidate. The empty clip rectangle is never read, because the paint handler draws
             // by Width and Height.
-            var s = new PaintEventArgs(this.CreateGraphics(),new Rectangle());
-           UsBlockItemRele_Paint(this, s);
+            using (var g = this.CreateGraphics())
+                UsBlockItemRele_Paint(this, new PaintEventArgs(g, new Rectangle()));
         }
         #endregion
 
@@ -406,12 +407,12 @@ namespace Vektor201.MyControls.ReleList
         {
             
             Color c = Select ? StaticData.ColorsProgramm.ActivationCaption : StaticData.ColorsProgramm.DeActivationCaption;
-            e.Graphics.FillRectangle(new SolidBrush(c), new Rectangle(0, 0, this.Width, heightCaption));
+            using (SolidBrush fill = new SolidBrush(c))
+                e.Graphics.FillRectangle(fill, new Rectangle(0, 0, this.Width, heightCaption));
             string text = "";
-            // CurrentBlock is read without a null check, so DrawForm must have set it before the
-            // first paint. A relay block shows its address unless that address is 0, a ZKP block
-            // always shows its address, and any other type gets an empty caption.
-            if (CurrentBlock.Type == BlockExtension.EnTypeBlockExtension.BlockRele)
+            // A relay block shows its address unless that address is 0, a ZKP block always shows
+            // its address, and any other type or no block at all gets an empty caption.
+            if (CurrentBlock?.Type == BlockExtension.EnTypeBlockExtension.BlockRele)
             {
                 if (CurrentBlock.Address == 0)
                 {
@@ -423,19 +424,20 @@ namespace Vektor201.MyControls.ReleList
                 }
             }
             else
-                if (CurrentBlock.Type == BlockExtension.EnTypeBlockExtension.ZKP)
+                if (CurrentBlock?.Type == BlockExtension.EnTypeBlockExtension.ZKP)
             {
                 text = "ДКП (адрес №" + CurrentBlock.Address.ToString() + ")";
             }
-            e.Graphics.DrawString(text,
-                new Font(this.Font.FontFamily, 11, FontStyle.Bold),
-                new SolidBrush(Color.Black), new PointF(3, 5));
+            using (Font font = new Font(this.Font.FontFamily, 11, FontStyle.Bold))
+            using (SolidBrush brush = new SolidBrush(Color.Black))
+                e.Graphics.DrawString(text, font, brush, new PointF(3, 5));
 
 
 
             // The border rectangle follows the current size, which is why Resize invalidates the
             // control.
-            e.Graphics.DrawRectangle(GetColorBorder(), new Rectangle(1, 1, this.Width - 2, this.Height - 2));
+            using (Pen pen = GetColorBorder())
+                e.Graphics.DrawRectangle(pen, new Rectangle(1, 1, this.Width - 2, this.Height - 2));
             //флаг загрузки
             FlagLoadTrue();
         }

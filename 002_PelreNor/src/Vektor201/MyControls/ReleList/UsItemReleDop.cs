@@ -154,23 +154,27 @@ namespace Vektor201.MyControls.ReleList
         {
             // Fill and border follow Select. The border is inset by one pixel so the 2-pixel
             // selected pen stays inside the control.
-            e.Graphics.FillRectangle(new SolidBrush(GetColorFon()), new Rectangle(0, 0, this.Width, this.Height));    //Фон заливка
-            e.Graphics.DrawRectangle(GetColorBorder(), new Rectangle(1, 1, this.Width - 2, this.Height - 2));//Граница
+            using (SolidBrush fill = new SolidBrush(GetColorFon()))
+                e.Graphics.FillRectangle(fill, new Rectangle(0, 0, this.Width, this.Height));    //Фон заливка
+            using (Pen pen = GetColorBorder())
+                e.Graphics.DrawRectangle(pen, new Rectangle(1, 1, this.Width - 2, this.Height - 2));//Граница
             // The summary is drawn only in read mode; in edit mode the docked panel covers the
             // control.
             if (panelEdit.Visible == false)
             {
-                var font = new Font(new FontFamily("Microsoft Sans Serif"), 8.0f);
+                using var family = new FontFamily("Microsoft Sans Serif");
+                using var font = new Font(family, 8.0f);
+                using var brush = new SolidBrush(Color.Black);
                 e.Graphics.DrawString("Контролировать линию ТМ : " + (CurrentBlock.ControlLineTM == false ? "Да" : "Нет"),
-                      font, new SolidBrush(Color.Black), new Point(10, 3));
+                      font, brush, new Point(10, 3));
                 e.Graphics.DrawString("Конфигурация радиоканальной линии : " + (CurrentBlock.ControlLineAdress == false ? "Кольцо" : "Лучи"),
-                      font, new SolidBrush(Color.Black), new Point(10, 15));
+                      font, brush, new Point(10, 15));
                 e.Graphics.DrawString("Вход №1 : " + (CurrentBlock.OutDKP.Out1 == true ? "Да" : "Нет"),
-                      font, new SolidBrush(Color.Black), new Point(10, 28));
+                      font, brush, new Point(10, 28));
                 e.Graphics.DrawString("Вход №2 : " + (CurrentBlock.OutDKP.Out2 == true ? "Да" : "Нет"),
-                      font, new SolidBrush(Color.Black), new Point(10, 43));
+                      font, brush, new Point(10, 43));
                 e.Graphics.DrawString("Вход (Неисправность РИП) : " + (CurrentBlock.OutDKP.Out3 == true ? "Да" : "Нет"),
-                      font, new SolidBrush(Color.Black), new Point(10, 58));
+                      font, brush, new Point(10, 58));
             }
         }
         private Color GetColorFon()
@@ -182,9 +186,9 @@ namespace Vektor201.MyControls.ReleList
         private Pen GetColorBorder()
         {
             if (this.Select == true)
-                return new Pen(new SolidBrush(Color.Black), 2.0f);
+                return new Pen(Color.Black, 2.0f);
             else
-                return new Pen(new SolidBrush(Color.Gray), 1.0f);
+                return new Pen(Color.Gray, 1.0f);
         }
         #endregion
 

@@ -419,6 +419,7 @@ namespace Vektor201.MyControls.ReleList
         public void UpdateItemEdit()
         {
             rbZone.Checked = CurrentRele.RefToZone;
+            rbPribor.Checked = !CurrentRele.RefToZone;
             SetValuesTime(CurrentRele.Delay, cbDelayStartKKHour, cbDelayStartKKMin, cbDelayStartKKSec);
             SetValuesTime(CurrentRele.TimeWork, cbTimeWorkKKHour, cbTimeWorkKKMin, cbTimeWorkKKSec);
 
@@ -749,21 +750,25 @@ namespace Vektor201.MyControls.ReleList
         /// </summary>
         private void UsItemReleList_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(GetColorFon()), new Rectangle(0, 0, this.Width, this.Height));
+            using (SolidBrush fill = new SolidBrush(GetColorFon()))
+                e.Graphics.FillRectangle(fill, new Rectangle(0, 0, this.Width, this.Height));
 
-            e.Graphics.DrawRectangle(GetColorBorder(), new Rectangle(1, 1, this.Width - 2, this.Height - 2));
+            using (Pen pen = GetColorBorder())
+                e.Graphics.DrawRectangle(pen, new Rectangle(1, 1, this.Width - 2, this.Height - 2));
 
             if (!panelEdit.Visible)
             {
-                Font f = new Font(new FontFamily("Microsoft Sans Serif"), 8f);
-                e.Graphics.DrawString("Событие: " + CurrentRele.DisplayType(), f, new SolidBrush(Color.Black), new Point(90, 3));
+                using FontFamily family = new FontFamily("Microsoft Sans Serif");
+                using Font f = new Font(family, 8f);
+                using SolidBrush brush = new SolidBrush(Color.Black);
+                e.Graphics.DrawString("Событие: " + CurrentRele.DisplayType(), f, brush, new Point(90, 3));
                 e.Graphics.DrawString("Задержка срабатывания: " + GetDisplayTime(cbDelayStartKKHour, cbDelayStartKKMin, cbDelayStartKKSec, "без задержки") +
-                    "; Время работы: " + GetDisplayTime(cbTimeWorkKKHour, cbTimeWorkKKMin, cbTimeWorkKKSec, "не ограничено"), f, new SolidBrush(Color.Black), new Point(90, 15));
+                    "; Время работы: " + GetDisplayTime(cbTimeWorkKKHour, cbTimeWorkKKMin, cbTimeWorkKKSec, "не ограничено"), f, brush, new Point(90, 15));
 
                 if (!CurrentRele.RefToZone)
-                    e.Graphics.DrawString(labMaskPribor.Text, f, new SolidBrush(Color.Black), new Point(90, 27));
+                    e.Graphics.DrawString(labMaskPribor.Text, f, brush, new Point(90, 27));
                 else
-                    e.Graphics.DrawString("Зоны: " + CurrentRele.DisplayMaskZone(MaskZoneTemp), f, new SolidBrush(Color.Black), new Point(90, 27));
+                    e.Graphics.DrawString("Зоны: " + CurrentRele.DisplayMaskZone(MaskZoneTemp), f, brush, new Point(90, 27));
             }
         }
 

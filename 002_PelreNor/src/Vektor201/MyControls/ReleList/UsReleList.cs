@@ -38,8 +38,12 @@ namespace Vektor201.MyControls.ReleList
             ListBlocks = listBlocks;
             ListChannel = listChannel;
 
-            // Clear removes the old children without disposing them.
-            Controls.Clear();
+            // The old children are disposed, which removes them, and their load flags dropped.
+            while (Controls.Count > 0)
+            {
+                StaticData.ListLoad.Remove(((UsBlockItemRele)Controls[0]).flagLoad);
+                Controls[0].Dispose();
+            }
             // Blocks are added from the last list index down to index 1, and the address-0 block
             // is added last. With DockStyle.Top the control added last docks first and sits at the
             // top, so the screen shows the address-0 block first and then list index 1 upward.
@@ -189,7 +193,7 @@ namespace Vektor201.MyControls.ReleList
                 if (blockItem.Select)
                 //блок должен быть выбран
                 {
-                    if (blockItem.CurrentBlock.Address == 0)
+                    if (blockItem.CurrentBlock == null || blockItem.CurrentBlock.Address == 0)
                         //блок АКП нельзя удалять
                         MessageBox.Show(@"Блок АКП удалить нельзя.", StaticData.NameProgramm,
                             MessageBoxButtons.OK, MessageBoxIcon.Hand);
