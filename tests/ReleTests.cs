@@ -94,6 +94,12 @@ namespace Tests
             UsItemReleList rele = Rele(1);
             Ui.Click(Ui.Find<Button>(Header, "btMoveDevice"));
             Ui.Click(rele);
+            // Zone binding cancelled: the editor opens again on the device binding.
+            Ui.Find<RadioButton>(rele, "rbZone").Checked = true;
+            Ui.Click(Ui.Find<Button>(Header, "btCancel"));
+            Ui.Click(Ui.Find<Button>(Header, "btMoveDevice"));
+            Assert.True(Ui.Find<RadioButton>(rele, "rbPribor").Checked);
+            Ui.Click(rele);
             Ui.Find<RadioButton>(rele, "rbZone").Checked = true;
             Ui.Click(Ui.Find<Button>(Header, "btOk"));
             Assert.True(Ui.Until(() => boxes == 1));
@@ -146,16 +152,44 @@ namespace Tests
         }
 
         [Fact]
+        public void PanelsOwnBlockMissingFromTheListIsDrawnExpandedAndKept()
+        {
+            UsReleList list = new UsReleList();
+            list.DrawForm(new System.Collections.Generic.List<BlockExtension> { new BlockExtension { Address = 42 } }, new System.Collections.Generic.List<ChannelConnect>(), null);
+            UsBlockItemRele own = Ui.All<UsBlockItemRele>(list).Single();
+            own.ReDrawItem();
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(own, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Assert.True(own.IsExpand());
+            list.DeleteSelectBlocks();
+            Assert.True(Ui.Until(() => boxes == 1));
+            own.CollapsedBlock();
+            Assert.False(own.IsExpand());
+        }
+
+        [Fact]
         public void LinkRulesAreAddedEditedDeletedWrittenAndReadBack()
         {
+            Ui.All<TabControl>(form).First().SelectedTab = Ui.All<TabPage>(form).First(x => x.Name == "tpLinks");
             ItemRule added = Ui.All<ItemRule>(form).Last();
+            bool valid = false;
+            added.isValid += x => valid = x;
             Ui.Click(Ui.Find<Button>(added, "btAdd"));
-            Assert.Equal("Modem", Ui.Find<ComboBox>(added, "cbInterfice").Text);
+            ComboBox interfice = Ui.Find<ComboBox>(added, "cbInterfice");
+            Assert.Equal("Modem", interfice.Text);
+            // Switched to PPK and back, only the address and port count.
+            interfice.SelectedIndex = 0;
+            interfice.SelectedIndex = 6;
             Ui.Find<TextBox>(added, "tbipAddress").Text = "10.0.0.5";
             Ui.Find<TextBox>(added, "tbPort").Text = "5000";
             Ui.Find<ComboBox>(added, "cbInterval").SelectedIndex = 15;
+            Assert.True(valid);
             ItemRule ppk = Ui.All<ItemRule>(form).ElementAt(1);
+            ppk.isValid += x => valid = x;
             Ui.Find<TextBox>(ppk, "tbAddress").Text = "34";
+            Assert.True(valid);
+            ppk.ChangeMaskInterfice(new[] { false, false, true, false });
+            Assert.Equal(new[] { "7", "PPK" }, new[] { Ui.Find<ComboBox>(ppk, "cbInterfice").Items.Count.ToString(), Ui.Find<ComboBox>(ppk, "cbInterfice").Text });
             ppk.ChangeMaskInterfice(new bool[4]);
             Assert.Equal(8, Ui.Find<ComboBox>(ppk, "cbInterfice").Items.Count);
             Ui.Click(Ui.Find<Button>(Ui.All<ItemRule>(form).First(), "btDel"));
