@@ -1002,6 +1002,7 @@ namespace PelreNor.DialogForm
 
             lastNumberEvert = firstEvent;
             oldNumber = lastEvent + 1;
+            counterErrorNumberJi = 0;
             try
             {
 
