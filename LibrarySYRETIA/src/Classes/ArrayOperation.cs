@@ -73,8 +73,7 @@ namespace LibrarySYRETIA.Classes
         {
             // The new array holds default(T) in every slot, which is zero for numeric types, so
             // equality with it means all zeros; an empty input gives true.
-            T[] data = new T[array.Length];
-            if (CompareTwoArray(array, data))
+            if (CompareTwoArray(array, new T[array.Length]))
                 return true;
             return false;
         }

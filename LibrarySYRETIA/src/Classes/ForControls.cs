@@ -27,8 +27,7 @@ namespace LibrarySYRETIA.Classes
                 string str = i.ToString();
                 if (zeroText != "" && i == 0)
                     str = zeroText;
-                NV nv = new NV(str, i);
-                cb.Items.Add(nv);
+                cb.Items.Add(new NV(str, i));
             }
         }
         //Вызвать ComboBox Заполнить NV (Name Value) где value * на 10
@@ -42,8 +41,7 @@ namespace LibrarySYRETIA.Classes
                 string str = (i * 10).ToString();//показываем значение в 10 конце
                 if (zeroText != "" && i == 0)
                     str = zeroText;
-                NV nv = new NV(str, i);
-                cb.Items.Add(nv);
+                cb.Items.Add(new NV(str, i));
             }
         }
         //Вызвать ComboBox Выбрать значение NV в ранее заполненом ComboBox
