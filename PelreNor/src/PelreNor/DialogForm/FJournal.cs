@@ -549,7 +549,7 @@ namespace PelreNor.DialogForm
 
             // Event-type flags come straight from the five checkboxes, including the hidden Action
             // box, which the designer leaves checked.
-            JournalItem.TransportFilter jif = new JournalItem.TransportFilter()
+            return new JournalItem.TransportFilter()
             {
                 Norma = chbNorma.Checked,
                 Fault = chbFault.Checked,
@@ -559,8 +559,6 @@ namespace PelreNor.DialogForm
                 MaskZone = maskZone,
                 MaskDevice = maskDevice
             };
-
-            return jif;
         }
 
         #endregion
@@ -1216,8 +1214,7 @@ namespace PelreNor.DialogForm
             {
                 // FilterIndex is one-based in filter order, 1 for .txt and 2 for .csv, and is cast
                 // to EnTypeFile for the switch.
-                EnTypeFile typef = (EnTypeFile)s.FilterIndex;
-                switch (typef)
+                switch ((EnTypeFile)s.FilterIndex)
                 {
                     case EnTypeFile.CSV:
                         SaveCSV(s.FileName);

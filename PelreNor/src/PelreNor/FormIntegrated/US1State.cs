@@ -125,10 +125,8 @@ namespace PelreNor.FormIntegrated
         {
             StateModems = stateModems;
             // Indexes 0 and 1, so StateModems must hold at least two entries.
-            string str1 = StateModems.StateModems[ 0 ].ToString();
-            labModemState1.Text = str1;
-            string str2 = StateModems.StateModems[ 1 ].ToString();
-            labModemState2.Text = str2;
+            labModemState1.Text = StateModems.StateModems[ 0 ].ToString();
+            labModemState2.Text = StateModems.StateModems[ 1 ].ToString();
             StaticData.Pribor.fillQueueReadEntity(EnTypeBlock.A16);
             StaticData.Pribor.fillQueueReadEntity(EnTypeBlock.A10);
         }

@@ -357,7 +357,7 @@ namespace PelreNor.UserControls.DeviceF
         {
             // Searches only UsItemDeviceList children and returns the device of the first one
             // whose device matches the identifier, or null when none does.
-            var it = (UsItemDeviceList)Controls.OfType<UsItemDeviceList>().FirstOrDefault(x => x.CurrentDevice.CompareIdentif(identificator));
+            var it = Controls.OfType<UsItemDeviceList>().FirstOrDefault(x => x.CurrentDevice.CompareIdentif(identificator));
             if (it != null) { return it.CurrentDevice; }
             return null;
         }

@@ -51,7 +51,7 @@ namespace PelreNor.UserControls.Journal
                 }
                 else
                 {
-                    labDate.Text = "" + ji.GetDisplayTime();
+                    labDate.Text = ji.GetDisplayTime();
                 }
                 labTextEvent.Text = ji.GetDisplayEvent();
                 panelBase.Visible = true;

@@ -326,9 +326,7 @@ namespace Vektor201.MyControls.PanelZone
         }
         public List<UsPanelZoneItem> GetSelectZones()
         {
-            var r = panelContent.Controls.OfType<UsPanelZoneItem>().Where(x => x.Select == true).ToList();
-
-            return r;
+            return panelContent.Controls.OfType<UsPanelZoneItem>().Where(x => x.Select == true).ToList();
         }
         /// <summary>
         /// Returns the first selected tile in panel order, which follows the order of ListZone, or
@@ -411,9 +409,7 @@ namespace Vektor201.MyControls.PanelZone
         }
         public List<Zone> GetSelectListZone()
         {
-            var r = panelContent.Controls.OfType<UsPanelZoneItem>().Where(x => x.Select == true).ToList();
-            var listZone = r.Select(x => x.CurrentZone).ToList();
-            return listZone;
+            return panelContent.Controls.OfType<UsPanelZoneItem>().Where(x => x.Select == true).Select(x => x.CurrentZone).ToList();
         }
         public void ActivationAll()
         {
