@@ -177,9 +177,9 @@ namespace PelreNor.UserControls.JournalFromAp
                         colorCircle = Color.Yellow;
                         break;
                     case JournalItem.EnTypeEvent.Alarm:
-                        // Alarm events with code 3 or 12 get the blue used for actions instead of
-                        // red.
-                        if (ListItemsDraw[i].Event == 3 || ListItemsDraw[i].Event == 12) {
+                        // Notification start and stop events get the blue used for actions instead
+                        // of red.
+                        if (ListItemsDraw[i].Event == (int)JournalItem.EnEvent.NotificationStart || ListItemsDraw[i].Event == (int)JournalItem.EnEvent.NotificationStop) {
                             colorCircle = Color.Blue;
                         } else {
                             colorCircle = Color.Red;
