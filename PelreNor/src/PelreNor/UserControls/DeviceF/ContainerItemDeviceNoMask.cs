@@ -173,13 +173,13 @@ namespace PelreNor.UserControls.DeviceF
             }
         }
 
-        private byte[] NumberZoneToMaskArray(byte[] array, int numberZone)
+        private byte[] NumberDeviceToMaskArray(byte[] array, int numberDevice)
         {
             // Numbers start at 1: number 10 gives byte index (10-1)/8 = 1 and bit offset 9-8 = 1.
             // The array is changed in place and returned. A 9-byte mask only holds numbers 1 to
             // 72.
-            int drob = (numberZone - 1) / 8;
-            int mod = (numberZone - 1) - (drob * 8);
+            int drob = (numberDevice - 1) / 8;
+            int mod = (numberDevice - 1) - (drob * 8);
             array[drob] = (byte)BitOperation.SetValueToByte(array[drob], 1, mod);
             return array;
         }
@@ -220,7 +220,7 @@ namespace PelreNor.UserControls.DeviceF
 
             // Only this device's bit is set in the mask.
             byte [] mask = new byte[9];
-            mask = NumberZoneToMaskArray(mask, device.Number);
+            mask = NumberDeviceToMaskArray(mask, device.Number);
             SendPacketMaskDeleteDevice(mask);
         }
 
@@ -228,14 +228,14 @@ namespace PelreNor.UserControls.DeviceF
         {
             // Collects one bit per visible row into a single mask, so all deletions go in one
             // packet pair. It then applies the last zone filter again to refresh which rows show.
-            byte[] tm = new byte[9];
+            byte[] mask = new byte[9];
             foreach (Control c in Controls) {
                 if (c is ItemDeviceNoMask && ((ItemDeviceNoMask)c).Visible == true) {
                     ((ItemDeviceNoMask)c).CurrentDevice.Delete();
-                    tm=NumberZoneToMaskArray(tm, ((ItemDeviceNoMask)c).CurrentDevice.Number);
+                    mask=NumberDeviceToMaskArray(mask, ((ItemDeviceNoMask)c).CurrentDevice.Number);
                 }
             }
-            SendPacketMaskDeleteDevice(tm);
+            SendPacketMaskDeleteDevice(mask);
             FilterToZone(numberZone);
         }
 
