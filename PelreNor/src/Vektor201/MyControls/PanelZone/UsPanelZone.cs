@@ -96,9 +96,9 @@ namespace Vektor201.MyControls.PanelZone
         private void PanelZone_Resize(object sender, EventArgs e)
         {
             panelContent.Width = Width - 20;
-            var test = GetSelectMaskZone();
+            var mask = GetSelectMaskZone();
             this.DrawForm(ListZone);
-            ActivationItemMask(test); ;
+            ActivationItemMask(mask);
         }
 
         private void Item_ClickItem(object sender)
@@ -381,13 +381,13 @@ namespace Vektor201.MyControls.PanelZone
         /// </summary>
         public void SetSelectMaskZone(byte[] mask)
         {
-            var ma = new BitArray(mask);
+            var bits = new BitArray(mask);
 
             var items = this.panelContent.Controls.OfType<UsPanelZoneItem>().ToList();
 
             foreach (var item in items)
             {
-                if (ma.Get(item.CurrentZone.NummLine - 1))
+                if (bits.Get(item.CurrentZone.NummLine - 1))
                 {
                     item.ActivationItem();
                 }
@@ -501,20 +501,20 @@ namespace Vektor201.MyControls.PanelZone
 
         /// <summary>
         /// Keeps the first selected tile in panel order and clears every tile after it; tiles
-        /// before it are already unselected. isSelect holds the kept zone's number and is -1 until
-        /// a selected tile is found.
+        /// before it are already unselected. selectNumber holds the kept zone's number and is -1
+        /// until a selected tile is found.
         /// </summary>
         public void ActivationFirstSelect()
         {
             SaveBeforeMask();
-            int isSelect = -1;
+            int selectNumber = -1;
 
             foreach (UsPanelZoneItem x in panelContent.Controls.OfType<UsPanelZoneItem>())
             {
-                if (isSelect == -1)
+                if (selectNumber == -1)
                 {
                     if (x.Select)
-                        isSelect = x.CurrentZone.NummLine;
+                        selectNumber = x.CurrentZone.NummLine;
                 }
                 else
                 {
