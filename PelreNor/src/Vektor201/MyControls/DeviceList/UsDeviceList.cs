@@ -256,12 +256,12 @@ namespace Vektor201.MyControls.DeviceList
         {
 
             // Collects the devices of all selected items, hidden or not.
-            List<RDevice> z = Controls.OfType<UsItemDeviceList>().Where(x => x.Select == true).Select(x => x.CurrentDevice).ToList();
+            List<RDevice> devices = Controls.OfType<UsItemDeviceList>().Where(x => x.Select == true).Select(x => x.CurrentDevice).ToList();
             // An empty selection counts as a single zone.
-            if (z.Count == 0) return true;
+            if (devices.Count == 0) return true;
             // True when every selected device has the first one's zone. Example: zones 3, 3, 5
             // give 2 matches against a count of 3, so the result is false.
-            return z.FindAll(x => x.NumberZone() == z[0].NumberZone()).Count == z.Count;
+            return devices.FindAll(x => x.NumberZone() == devices[0].NumberZone()).Count == devices.Count;
         }
 
 
@@ -311,9 +311,9 @@ namespace Vektor201.MyControls.DeviceList
         {
             // The order follows the Controls collection, which is the reverse of the ListDevice
             // order that DrawForm received.
-            List<UsItemDeviceList> z = Controls.OfType<UsItemDeviceList>().Where(x => x.isHide == false).ToList();
+            List<UsItemDeviceList> items = Controls.OfType<UsItemDeviceList>().Where(x => x.isHide == false).ToList();
             List<RDevice> res = new List<RDevice>();
-            foreach (var item in z)
+            foreach (var item in items)
             {
                 res.Add(item.CurrentDevice);
             }
@@ -408,10 +408,10 @@ namespace Vektor201.MyControls.DeviceList
         {
             // Returns the device of the first item whose identifier matches, or null; selection
             // and visibility are not changed.
-            UsItemDeviceList z = Controls.OfType<UsItemDeviceList>().FirstOrDefault(x => x.CurrentDevice.CompareIdentif(identificator) == true);
-            if (z != null)
+            UsItemDeviceList item = Controls.OfType<UsItemDeviceList>().FirstOrDefault(x => x.CurrentDevice.CompareIdentif(identificator) == true);
+            if (item != null)
             {
-                return z.CurrentDevice;
+                return item.CurrentDevice;
             }
             return null;
         }
@@ -661,8 +661,8 @@ namespace Vektor201.MyControls.DeviceList
             // DeSelectAll runs first, so after the loop only the matching items are selected.
             DeSelectAll();
 
-            // z is the number of items and does not include labNoItems.
-            var z = Controls.OfType<UsItemDeviceList>().Count();
+            // count is the number of items and does not include labNoItems.
+            var count = Controls.OfType<UsItemDeviceList>().Count();
 
             foreach (var item in Controls.OfType<UsItemDeviceList>())
             {
@@ -671,7 +671,7 @@ namespace Vektor201.MyControls.DeviceList
                     // n is the item's index among items in Controls order. Example: with 10 items
                     // 61 pixels high and a match at n = 7, the scroll position is (10 - 7 - 1) *
                     // 61 = 122.
-                    this.AutoScrollPosition = new Point(0, (z - n - 1) * item.Height);
+                    this.AutoScrollPosition = new Point(0, (count - n - 1) * item.Height);
                     item.ActivateItem();
 
                 }

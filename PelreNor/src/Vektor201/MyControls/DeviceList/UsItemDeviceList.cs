@@ -185,18 +185,18 @@ namespace Vektor201.MyControls.DeviceList
             // Show undoes an earlier Hide once neither the filter nor deletion applies any more.
             this.Show();
 
-            var s1 = CurrentDevice.Number.ToString() + ".  " + RDevice.StaticDevice.ConvertTypeToName(CurrentDevice.KodeDevice);
+            var text = CurrentDevice.Number.ToString() + ".  " + RDevice.StaticDevice.ConvertTypeToName(CurrentDevice.KodeDevice);
 
             // A zone equal to StaticData.CountZone is shown as a fixed word instead of its number.
-            s1 = s1 + "   Зона: " + (CurrentDevice.NumberZone() == StaticData.CountZone ? "Оповещения" : CurrentDevice.NumberZone().ToString());
+            text = text + "   Зона: " + (CurrentDevice.NumberZone() == StaticData.CountZone ? "Оповещения" : CurrentDevice.NumberZone().ToString());
 
 
             Font myFont = new Font(Font.FontFamily, 10);
 
-            var resuluX = 10;
+            var textX = 10;
             var h = this.Height;
 
-            var res = h / 2 - (int)e.Graphics.MeasureString(s1, myFont).Height / 2;
+            var res = h / 2 - (int)e.Graphics.MeasureString(text, myFont).Height / 2;
 
 
             // Fills the whole row with the selection colour, which is transparent when the row is
@@ -211,10 +211,10 @@ namespace Vektor201.MyControls.DeviceList
 
             // The main line is drawn at x 10, y shiftZone (10); the description line is drawn at y
             // shiftDescription (30).
-            e.Graphics.DrawString(s1, myFont, Brushes.Black, new Point(resuluX, shiftZone));
+            e.Graphics.DrawString(text, myFont, Brushes.Black, new Point(textX, shiftZone));
 
             // The drawn description is skipped while the text box is shown in its place.
-            if (panelEditDescription.Visible == false) e.Graphics.DrawString("Описание: " + CurrentDevice.Name, myFont, Brushes.Black, new Point(resuluX, shiftDescription));
+            if (panelEditDescription.Visible == false) e.Graphics.DrawString("Описание: " + CurrentDevice.Name, myFont, Brushes.Black, new Point(textX, shiftDescription));
             myFont.Dispose();
 
             FlagLoadTrue();

@@ -124,10 +124,10 @@ namespace PelreNor.UserControls.DeviceF.DeviceFNoMask
 
             // The zone numbered StaticData.CountZone is named, like in the device list.
             int zone = CurrentDevice.NumberZone();
-            string s1 = CurrentDevice.Number.ToString() + ".  " + RDevice.StaticDevice.ConvertTypeToName(CurrentDevice.KodeDevice)
+            string text = CurrentDevice.Number.ToString() + ".  " + RDevice.StaticDevice.ConvertTypeToName(CurrentDevice.KodeDevice)
                 + "   Зона: " + (zone == StaticData.CountZone ? "Оповещения" : zone.ToString());
             Brush brush = new SolidBrush(EnableControl ? Color.Black : Color.Gray);
-            e.Graphics.DrawString(s1, Font, brush, new Point(5, 3));
+            e.Graphics.DrawString(text, Font, brush, new Point(5, 3));
             // The text box stands in for the drawn description while it is shown.
             if (!tbName.Visible) {
                 e.Graphics.DrawString("Описание: " + CurrentDevice.Name, Font, brush, new Point(5, 18));
