@@ -108,14 +108,14 @@ namespace Vektor201.MyControls.ReleList
         /// </summary>
         public void UpdateForm()
         {
-            foreach (var canal in Controls.OfType<UsBlockItemRele>())
+            foreach (var blockItem in Controls.OfType<UsBlockItemRele>())
             {
                 List<ChannelConnect> channel;
-                if (canal.CurrentBlock == null)
+                if (blockItem.CurrentBlock == null)
                     channel = ListChannel.Where(xx => xx.NumberModule == 0 && !xx.IsDelete()).ToList();
                 else
-                    channel = ListChannel.Where(xx => xx.NumberModule == canal.CurrentBlock.Address).ToList();
-                canal.UpdateForm();
+                    channel = ListChannel.Where(xx => xx.NumberModule == blockItem.CurrentBlock.Address).ToList();
+                blockItem.UpdateForm();
             }
 
             ChangeCountItems?.Invoke(ListBlocks.Count(x => !x.IsDelete()));
