@@ -447,9 +447,9 @@ namespace PelreNor.DialogForm
                 EnableLabelInfo(false, "");
             }));
 
-            // DrawListItemsField is false while drawing and true once a draw has finished;
+            // isListDrawn is false while drawing and true once a draw has finished;
             // timer1_Tick keeps calling this method until that first draw completes.
-            DrawListItemsField = false;
+            isListDrawn = false;
             // Rebuilding the lists from the masks re-checks every zone and device, so each fresh
             // draw starts with no zone or device excluded.
             CreateContrls();
@@ -460,7 +460,7 @@ namespace PelreNor.DialogForm
                 journalBlock1.DrawForm(listItems, filter);
                 UpdateLabCurrenCount();
             }
-            DrawListItemsField = true;
+            isListDrawn = true;
         }
         private void UpdateForm()
         {
@@ -1285,16 +1285,16 @@ namespace PelreNor.DialogForm
             try
             {
                 string[] filters = FiltersToString();
-                string FF = "";
+                string tableName = "";
 
                 foreach (string item in filters)
                 {
-                    FF += item + "\n";
+                    tableName += item + "\n";
                 }
                 // The filter summary, joined with newlines, becomes the table name; rows come from
                 // the journal block's visible list, so the file holds what the current filter
                 // shows.
-                DataTable dataTable = new DataTable(FF);
+                DataTable dataTable = new DataTable(tableName);
                 DataColumn column;
 
                 column = new DataColumn("Number", typeof(string));
@@ -1406,13 +1406,13 @@ namespace PelreNor.DialogForm
             // asking the device again.
             timeLoad = timeLoad.AddMilliseconds(1000.0);
             DrawTime(timeLoad, false);
-            if (!DrawListItemsField)
+            if (!isListDrawn)
                 DrawListItems();
         }
 
         System.DateTime timeGet;
         System.DateTime timeLoad;
-        bool DrawListItemsField = false;
+        bool isListDrawn = false;
 
         #endregion
 
