@@ -180,7 +180,7 @@ namespace PelreNor.UserControls.DeviceF
             // 72.
             int drob = (numberDevice - 1) / 8;
             int mod = (numberDevice - 1) - (drob * 8);
-            array[drob] = (byte)BitOperation.SetValueToByte(array[drob], 1, mod);
+            array[drob] = BitOperation.SetValueToByte(array[drob], 1, mod);
             return array;
         }
         private void SendPacketMaskDeleteDevice(byte[] mask)

@@ -67,7 +67,7 @@ namespace PelreNor.UserControls.TableRulesModem
             //На данный момент AutoScrollPosition уже изменился, чтобы придать смысл координатам
             //управляющего, прокручиваемого контейнером. Выражение уже может использоваться.
             rule.Location = new System.Drawing.Point(0, panelContent.AutoScrollPosition.Y + panelContent.Controls.Count * heightControl);
-            rule.Size = new System.Drawing.Size(panelContent.Width, rule.Height); ;
+            rule.Size = new System.Drawing.Size(panelContent.Width, rule.Height);
             // Handlers are attached before DrawForm because DrawForm already raises isValid.
             rule.ApplyLink += new EventHandler(Item_ApplyLink);
             rule.isValid += new ItemRule.isValidD(Item_isValid);

@@ -79,10 +79,9 @@ namespace Vektor201.MyControls.PanelZone
 
         private void PanelZoneItem_Paint(object sender, PaintEventArgs e)
         {
-            var numberZone = this.CurrentZone.NummLine.ToString();
             // The zone whose number equals StaticData.CountZone shows a fixed caption instead of
             // its number.
-            numberZone = this.CurrentZone.NummLine == StaticData.CountZone ? "Оповещения" : this.CurrentZone.NummLine.ToString();
+            var numberZone = this.CurrentZone.NummLine == StaticData.CountZone ? "Оповещения" : this.CurrentZone.NummLine.ToString();
             Font font = new Font(Font.FontFamily, 15);
             // Centres the text by subtracting half its measured size, in a 15-point font of the
             // control's family.
