@@ -232,9 +232,9 @@ namespace Vektor201.MyControls.TakticaPanel {
             if (isEventCHBBlock) return;
 
             if (CurrentZone == null) return;
-            string cs = ((CheckBox)sender).Name;
+            string name = ((CheckBox)sender).Name;
             bool flag = ((CheckBox)sender).Checked;
-            switch (cs) {
+            switch (name) {
                 case "":
 
                     break;
@@ -249,9 +249,9 @@ namespace Vektor201.MyControls.TakticaPanel {
             if (ignoreCheckValueControl) return;
             if (CurrentZone == null) return;
 
-            string cs = ((ComboBox)sender).Name;
-            var cm = ((ComboBox)sender).SelectedItem;
-            switch (cs) {
+            string name = ((ComboBox)sender).Name;
+            var item = ((ComboBox)sender).SelectedItem;
+            switch (name) {
                 case "":
                     break;
             }
