@@ -59,7 +59,7 @@ namespace libObjects
 			// a free slot carries only its type and address.
 			if (ArrayOperation.CompareTwoArray(Identificator, new byte[Identificator.Length]))
 			{
-				data[0] = (byte)((int)Type);
+				data[0] = (byte)Type;
 				data[1] = (byte)Address;
 				data[2] = 0;
 				data[3] = 0;
@@ -67,7 +67,7 @@ namespace libObjects
 			}
 			else
 			{
-				data[0] = (byte)((int)Type);
+				data[0] = (byte)Type;
 				data[1] = (byte)Address;
 				data[2] = (byte)FlagsNetwork;
 				data[3] = (byte)SubType;

@@ -222,7 +222,7 @@ namespace libObjects
 			// data must hold at least 8 bytes; byte 0 ends up as the raw type value.
 			if (isClearArray) ArrayOperation.FillByteArrayValue(data, 0);
 			data[0] = BitOperation.SetValueToByte(data[0], (int)Type, 0);
-			data[0] = (byte)((int)Type);
+			data[0] = (byte)Type;
 			// The two button-driven types carry no zone link or times. The object is reset with
 			// only its type kept, and data bytes 1-7 are not written (cleared when isClearArray).
 			if (Type == EnTypeChannelCommunication.ZoneSostStateButton3 || Type == EnTypeChannelCommunication.ZoneSostDisableButton4)

@@ -252,7 +252,7 @@ namespace libObjects
                 int index = i / 8;
                 int i1 = i - (index * 8);
 
-                if (BitOperation.GetValueFromByte((int)MaskZone[index], i1, 1) != 0)
+                if (BitOperation.GetValueFromByte(MaskZone[index], i1, 1) != 0)
                 {
                     str = str + (i + 1).ToString() + ", ";
                 }
