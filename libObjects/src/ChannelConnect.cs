@@ -254,8 +254,7 @@ namespace libObjects
 		public void FillObject(byte[] data)
 		{
 			// Type and the RefToZone flag (bit 4) are both taken from byte 0.
-			int typeValue = BitOperation.GetValueFromByte(data[0], 0, 15);
-			Type = (EnTypeChannelCommunication)typeValue;
+			Type = (EnTypeChannelCommunication)BitOperation.GetValueFromByte(data[0], 0, 15);
 
 			RefToZone = (BitOperation.GetValueFromByte(data[0], 4, 1) == 0 ? false : true);
 

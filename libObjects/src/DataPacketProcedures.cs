@@ -126,8 +126,7 @@ namespace libObjects
                 int lengthdata = data.Length - i * lengthDataPacketWrite < lengthDataPacketWrite ? bs.Length % lengthDataPacketWrite : lengthDataPacketWrite;
                 byte[] packetData = new byte[lengthdata];
                 Array.Copy(data, offset, packetData, 0, lengthdata);
-                UsbPacket up = new UsbPacket(UsbPacket.EnTypePacket.ConfigSet, bs.Address + i * lengthDataPacketWrite, lengthdata, packetData);
-                lp.Add(up);
+                lp.Add(new UsbPacket(UsbPacket.EnTypePacket.ConfigSet, bs.Address + i * lengthDataPacketWrite, lengthdata, packetData));
                 // offset tracks the position in data, apart from the packet address, which starts
                 // at bs.Address.
                 offset += lengthdata;
@@ -167,8 +166,7 @@ namespace libObjects
             {
                 int lengthdata = (i + 1) * DataPacketProcedures.lengthDataPacketRead > Length ? Length % DataPacketProcedures.lengthDataPacketRead : DataPacketProcedures.lengthDataPacketRead;
                 // Requests carry no payload; UsbPacket is given only the address and the length.
-                UsbPacket up = new UsbPacket(UsbPacket.EnTypePacket.ConfigGet, Address + i * DataPacketProcedures.lengthDataPacketRead, lengthdata, null);
-                lp.Add(up);
+                lp.Add(new UsbPacket(UsbPacket.EnTypePacket.ConfigGet, Address + i * DataPacketProcedures.lengthDataPacketRead, lengthdata, null));
             }
             return lp;
         }

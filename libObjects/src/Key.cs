@@ -156,10 +156,8 @@ namespace libObjects
                         {
                             // Each pair of hex characters becomes one byte; for example, "01AB…"
                             // gives 0x01 and then 0xAB.
-                            byte byt = byte.Parse(Identificator.Substring(i * 2, 2), System.Globalization.
+                            b1[index] = byte.Parse(Identificator.Substring(i * 2, 2), System.Globalization.
                             NumberStyles.HexNumber);
-
-                            b1[index] = byt;
                             index++;
                         }
                         // This changes the key's own TypeIdentifikator to RB, and that value is

@@ -158,8 +158,7 @@ namespace libObjects
                     System.Array.Copy(data, offset, newData, 0, newData.Length);
                     // Zones are numbered from 1, and every zone gets the second 4-byte mask as the
                     // mask for its text lines.
-                    StateZone state = new StateZone(i + 1, newData, maskDevice, CountZones);
-                    StatesZones.Add(state);
+                    StatesZones.Add(new StateZone(i + 1, newData, maskDevice, CountZones));
                 }
                 offset = offset + newData.Length;
             }

@@ -123,9 +123,7 @@ namespace libObjects
         /// </summary>
         public static string ConvertTypeIdentificatorKeyToNameType(Key key)
         {
-            var t = key.TypeIdentifikator;
-
-            switch (t)
+            switch (key.TypeIdentifikator)
             {
                 case Key.EnTypeIdentifikator.None:
                     return "";
