@@ -70,7 +70,7 @@ namespace libObjects
             for (int i = 0; i < countPacket; i++)
             {
                 int lengthdata = Math.Min(lengthDataPacketWrite, countByteData - i * lengthDataPacketWrite);
-                byte[] packetData = new byte[lengthdata + 4];
+                byte[] packetData = new byte[lengthdata + lengthAddaressDataPacket];
                 // The offset is the byte position in the image, written by BitConverter in machine
                 // byte order. Packet 2 carries offset 112.
                 byte[] address = BitConverter.GetBytes(i * lengthDataPacketWrite);

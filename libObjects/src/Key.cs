@@ -142,7 +142,7 @@ namespace libObjects
         public override byte[] GetBytes(byte[] b, Pribor pribor)
         {
             int index = 0;
-            byte[] b1 = new byte[16];
+            byte[] b1 = new byte[Pribor.SizeKey];
 
             if (TypeIdentifikator != EnTypeIdentifikator.None)
             {
@@ -311,7 +311,7 @@ namespace libObjects
         public byte[] GetName()
         {
             byte[] bufName = Encoding.Unicode.GetBytes(Name);
-            Array.Resize<byte>(ref bufName, 16);
+            Array.Resize<byte>(ref bufName, Pribor.SizeName);
             return bufName;
         }
 

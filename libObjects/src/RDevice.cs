@@ -563,12 +563,11 @@ namespace libObjects
 
             /// <summary>
             /// Builds a number suffix with a leading space for appending to a name, such as " №5"
-            /// for value 5. Code 0xfc, the value of EnTypeDevice.Pribor, and value 0 both yield an
-            /// empty string.
+            /// for value 5. Code EnTypeDevice.Pribor and value 0 both yield an empty string.
             /// </summary>
             public static string ConvertSourceCodeValue(int sourceCodeValue, int sourceCode)
             {
-                if (sourceCode == 0xfc) return "";
+                if (sourceCode == (int)EnTypeDevice.Pribor) return "";
                 if (sourceCodeValue == 0) return "";
 
                 return " №" + sourceCodeValue.ToString();

@@ -239,7 +239,7 @@ namespace libObjects
             byte[] arr = Func.ToAsciiArray(this.NameZone);
             // Array.Resize truncates longer names to 16 bytes and pads shorter ones with zero
             // bytes, so the result is always 16 bytes.
-            Array.Resize(ref arr, 16);
+            Array.Resize(ref arr, Pribor.SizeName);
             return arr;
         }
 
