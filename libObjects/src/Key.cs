@@ -142,7 +142,7 @@ namespace libObjects
         public override byte[] GetBytes(byte[] b, Pribor pribor)
         {
             int index = 0;
-            byte[] b1 = new byte[Pribor.SizeKey];
+            byte[] record = new byte[Pribor.SizeKey];
 
             if (TypeIdentifikator != EnTypeIdentifikator.None)
             {
@@ -156,7 +156,7 @@ namespace libObjects
                         {
                             // Each pair of hex characters becomes one byte; for example, "01AB…"
                             // gives 0x01 and then 0xAB.
-                            b1[index] = byte.Parse(Identificator.Substring(i * 2, 2), System.Globalization.
+                            record[index] = byte.Parse(Identificator.Substring(i * 2, 2), System.Globalization.
                             NumberStyles.HexNumber);
                             index++;
                         }
@@ -170,15 +170,15 @@ namespace libObjects
                         break;
                 }
                 // Тип ключа
-                b1[index] = Func.setByteToInt(b1[index], (int)TypeKey, 0, 6);
+                record[index] = Func.setByteToInt(record[index], (int)TypeKey, 0, 6);
                 // Тип идентификатора 
-                b1[index] = Func.setByteToInt(b1[index], (int)TypeIdentifikator, 6, 3);
+                record[index] = Func.setByteToInt(record[index], (int)TypeIdentifikator, 6, 3);
                 index++;
 
                 // index is 8 here, so the eight mask bytes fill positions 8–15 exactly.
-                Array.Copy(MaskZone, 0, b1, index, MaskZone.Length);
+                Array.Copy(MaskZone, 0, record, index, MaskZone.Length);
             }
-            return b1;
+            return record;
         }
 
         /// <summary>
@@ -248,9 +248,9 @@ namespace libObjects
             for (int i = 0; i < MaskZone.Length * 8; i++)
             {
                 int index = i / 8;
-                int i1 = i - (index * 8);
+                int pos = i - (index * 8);
 
-                if (BitOperation.GetValueFromByte(MaskZone[index], i1, 1) != 0)
+                if (BitOperation.GetValueFromByte(MaskZone[index], pos, 1) != 0)
                 {
                     str = str + (i + 1).ToString() + ", ";
                 }
@@ -274,11 +274,11 @@ namespace libObjects
             for (int i = 0; i < maskZone.Length * 8; i++)
             {
                 int index = i / 8;
-                int i1 = i - (index * 8);
+                int pos = i - (index * 8);
 
-                if (BitOperation.GetValueFromByte(maskZone[index], i1, 1) == 1)
+                if (BitOperation.GetValueFromByte(maskZone[index], pos, 1) == 1)
                 {
-                    if (BitOperation.GetValueFromByte(MaskZone[index], i1, 1) == 1)
+                    if (BitOperation.GetValueFromByte(MaskZone[index], pos, 1) == 1)
                     {
                         return true;
                     }
