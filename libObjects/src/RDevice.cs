@@ -375,9 +375,9 @@ namespace libObjects
         public bool IsZoneToDevice(int zone)
         {
             zone--;
-            int res = zone - (zone / 8) * 8;
+            int pos = zone - (zone / 8) * 8;
             int i = zone / 8;
-            if (Func.getIntFromByte(MaskZone[i], res, 1) == 1) return true;
+            if (Func.getIntFromByte(MaskZone[i], pos, 1) == 1) return true;
             return false;
         }
 
@@ -399,9 +399,9 @@ namespace libObjects
             // Same bit arithmetic as IsZoneToDevice. Only the one bit changes, so several zones
             // can be set at once, and NumberZone then reports the lowest of them.
             zone--;
-            int res = zone - (zone / 8) * 8;
+            int pos = zone - (zone / 8) * 8;
             int i = zone / 8;
-            this.MaskZone[i] = Func.setByteToInt(this.MaskZone[i], value==true ? 1 : 0, res, 1);
+            this.MaskZone[i] = Func.setByteToInt(this.MaskZone[i], value==true ? 1 : 0, pos, 1);
         }
 
         /// <summary>

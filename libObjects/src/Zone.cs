@@ -275,11 +275,11 @@ namespace libObjects
         /// <returns></returns>
         public bool IsKueyToZone(byte[] maskZone)
         {
-            // Bit position for this zone in the mask. For NummLine 10: res 9, byte index 1, bit 1.
-            // The mask must have at least (NummLine + 7) / 8 bytes, or indexing throws.
-            int res = this.NummLine - 1;
-            int numBite = res / 8;
-            int bit = res - numBite * 8;
+            // Bit position for this zone in the mask. For NummLine 10: zoneIndex 9, byte index 1,
+            // bit 1. The mask must have at least (NummLine + 7) / 8 bytes, or indexing throws.
+            int zoneIndex = this.NummLine - 1;
+            int numBite = zoneIndex / 8;
+            int bit = zoneIndex - numBite * 8;
             if (Func.getIntFromByte(maskZone[numBite], bit, 1) == 1) return true;
             return false;
         }
@@ -295,9 +295,9 @@ namespace libObjects
             {
                 foreach (var item in lines)
                 {
-                    int res = item.NummLine - 1;
-                    int numBite = res / 8;
-                    int bit = res - numBite * 8;
+                    int zoneIndex = item.NummLine - 1;
+                    int numBite = zoneIndex / 8;
+                    int bit = zoneIndex - numBite * 8;
                     if (Func.getIntFromByte(mask[numBite], bit, 1) == 1)
                         item.State = EnStateItemZoneDisplay.Select;
                 }
