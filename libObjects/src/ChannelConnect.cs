@@ -64,8 +64,8 @@ namespace libObjects
 			NumberModule = numberModule;
 			NumberToModule = numberRele;
 			Type = EnTypeChannelCommunication.NoneUse;
-			Delay = StaticData.r.Next(0, 255);
-			TimeWork= StaticData.r.Next(0, 255);
+			Delay = StaticData.Random.Next(0, 255);
+			TimeWork= StaticData.Random.Next(0, 255);
 		}
 		/// <summary>
 		/// Factory settings depend on the relay number within its block: relay 1 follows fire, 2
@@ -108,8 +108,8 @@ namespace libObjects
 		{
 
 			Type = EnTypeChannelCommunication.NoneUse;
-			Delay = StaticData.r.Next(0, 255);
-			TimeWork = StaticData.r.Next(0, 255);
+			Delay = StaticData.Random.Next(0, 255);
+			TimeWork = StaticData.Random.Next(0, 255);
 		}
 		/// <summary>
 		/// Возвращает описание значения параметра (из атрибутов)

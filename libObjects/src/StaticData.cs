@@ -37,7 +37,7 @@ namespace libObjects
         /// </summary>
         public static bool Logging = Convert.ToBoolean(ConfigurationManager.AppSettings["Logging"]);
 
-        public static Random r = new Random();
+        public static Random Random = new Random();
 
         /// <summary>
         /// Number of queued commands that the journal's progress counts down from.
