@@ -26,7 +26,7 @@ namespace libObjects
         /// Backing fields for _typeModem and _countSIM.
         /// </summary>
         private int typeModem;
-        private int countSIMq;
+        private int countSIM;
 
         public int _typeModem { get => typeModem; set => typeModem = value; }
         
@@ -38,7 +38,7 @@ namespace libObjects
         
         public int _city { get; set; }
         
-        public int _countSIM { get => countSIMq; set => countSIMq = value; }
+        public int _countSIM { get => countSIM; set => countSIM = value; }
         
         public int _GPRSSIM1 { get; set; }
         

@@ -95,9 +95,9 @@ namespace libObjects
                 buff[0] = BitOperation.SetValueToByte(buff[0], this.Call ? 1 : 0, 6);
 
                 System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
-                var bA = enc.GetBytes(this.Phone);
+                var phoneBytes = enc.GetBytes(this.Phone);
 
-                Array.Copy(bA, 0, buff, 1, bA.Length);
+                Array.Copy(phoneBytes, 0, buff, 1, phoneBytes.Length);
                 buff[buff.Length - 1] = 0;
 
                 return buff;

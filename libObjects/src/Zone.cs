@@ -23,7 +23,7 @@ namespace libObjects
     public class Zone : ObjBlock
     {
         /// <summary>
-        /// Backing list for _arrNV. The constructor creates it empty, so it is never null unless a
+        /// Backing list for ListNV. The constructor creates it empty, so it is never null unless a
         /// caller assigns null through the property.
         /// </summary>
         private List<NV> nv;
@@ -95,7 +95,7 @@ namespace libObjects
         #endregion
 
         #region Проперти
-        public List<NV> _arrNV { get { return this.nv; } set { this.nv = value; } }
+        public List<NV> ListNV { get { return this.nv; } set { this.nv = value; } }
         /// <summary>
         /// An empty name is later replaced by a default inside GetName.
         /// </summary>
