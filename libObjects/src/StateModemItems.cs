@@ -188,15 +188,15 @@ namespace libObjects
         {
             // ASCII decoding turns bytes above 0x7F into '?' and throws if index plus count runs
             // past the array.
-            string cd = Encoding.ASCII.GetString(bytes, index, count);
+            string text = Encoding.ASCII.GetString(bytes, index, count);
 
             // With no NUL, all count characters are returned as they are.
-            int end = cd.IndexOf('\0');
+            int end = text.IndexOf('\0');
             if (end >= 0)
             {
-                cd = cd.Substring(0, end);
+                text = text.Substring(0, end);
             }
-            return cd;
+            return text;
         }
 
         public string DrawDisplayGE()

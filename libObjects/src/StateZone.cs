@@ -95,12 +95,12 @@ namespace libObjects
 
             // Example: with 4 zones, zone 4 is headed "Зона оповещения", and zones 1–3 are headed
             // "Зона №1", "Зона №2" and "Зона №3".
-            bool isLevel = Number == countZones;
+            bool isNotificationZone = Number == countZones;
 
             if (isExpanded)
             {
                 str = str + "\n";
-                str = str + "Зона " + (!isLevel ? "№" + Number.ToString() : "оповещения") + "\n";
+                str = str + "Зона " + (!isNotificationZone ? "№" + Number.ToString() : "оповещения") + "\n";
                 // The description comes from the configured zone whose NummLine equals Number;
                 // without a match, the line is left out. The two branches differ only in a space
                 // before the heading's newline.
@@ -113,23 +113,23 @@ namespace libObjects
             else
             {
                 str = str + "\n";
-                str = str + "Зона " + (!isLevel ? "№" + Number.ToString() : "оповещения") + " \n";
+                str = str + "Зона " + (!isNotificationZone ? "№" + Number.ToString() : "оповещения") + " \n";
                 Zone zone = StaticData.Pribor.Zones.Find(x => x.NummLine == Number);
                 if (zone != null)
                 {
                     str = str + "Описание: " + zone.NameZone + "\n";
                 }
             }
-            // This line uses & with isLevel, so it appears only for the notification zone. Lines
-            // with && !isLevel appear only for ordinary zones. The battery, connection, RR and
-            // activation lines appear for both.
-            if (StatePribor.IsShow(bitMask.Get(3), isExpanded, !Fault) & isLevel)
+            // This line uses & with isNotificationZone, so it appears only for the notification
+            // zone. Lines with && !isNotificationZone appear only for ordinary zones. The battery,
+            // connection, RR and activation lines appear for both.
+            if (StatePribor.IsShow(bitMask.Get(3), isExpanded, !Fault) & isNotificationZone)
             {
                 str = str + "Неисправность (прочая) - " + (Fault ? "Есть" : "Нет") + "\n";
             }
             // Passing false makes the guard state show whenever mask bit 1 is set, in collapsed
             // reports too.
-            if (StatePribor.IsShow(bitMask.Get(1), isExpanded, false) && !isLevel) str = str + "Состояние охраны - " + (State == EnOnOff.On ? "Взят" : "Снят") + "\n";
+            if (StatePribor.IsShow(bitMask.Get(1), isExpanded, false) && !isNotificationZone) str = str + "Состояние охраны - " + (State == EnOnOff.On ? "Взят" : "Снят") + "\n";
             if (StatePribor.IsShow(bitMask.Get(4), isExpanded, !BatteryDead1))
             {
                 str = str + "Разряд основной батареи / Неиспр. ист. питания РУ зоны - " + (BatteryDead1 ? "Неисправность" : "Норма") + "\n";
@@ -148,11 +148,11 @@ namespace libObjects
             {
                 str = str + "Неисправность РУ зоны - " + (FaultRR ? "Есть" : "Нет") + "\n";
             }
-            if (StatePribor.IsShow(bitMask.Get(9), isExpanded, !BodyOpen) && !isLevel)
+            if (StatePribor.IsShow(bitMask.Get(9), isExpanded, !BodyOpen) && !isNotificationZone)
             {
                 str = str + "Вскрытие РУ - " + (BodyOpen ? "Неисправность" : "Норма") + "\n";
             }
-            if (StatePribor.IsShow(bitMask.Get(6), isExpanded, !Dusting) && !isLevel)
+            if (StatePribor.IsShow(bitMask.Get(6), isExpanded, !Dusting) && !isNotificationZone)
             {
                 str = str + "Запыление - " + (Dusting ? "Неисправность" : "Норма") + "\n";
             }
@@ -160,21 +160,21 @@ namespace libObjects
             {
                 str = str + "Сработка - " + (ActionEvent ? "Есть" : "Нет") + "\n";
             }
-            if (StatePribor.IsShow(bitMask.Get(11), isExpanded, !Attention) && !isLevel)
+            if (StatePribor.IsShow(bitMask.Get(11), isExpanded, !Attention) && !isNotificationZone)
             {
                 str = str + "Внимание - " + (Attention ? "Есть" : "Нет") + "\n";
             }
-            if (StatePribor.IsShow(bitMask.Get(12), isExpanded, !Alarm) && !isLevel)
+            if (StatePribor.IsShow(bitMask.Get(12), isExpanded, !Alarm) && !isNotificationZone)
             {
                 str = str + "Тревога - " + (Alarm ? "Есть" : "Нет") + "\n";
             }
-            if (StatePribor.IsShow(bitMask.Get(13), isExpanded, !Fire) && !isLevel)
+            if (StatePribor.IsShow(bitMask.Get(13), isExpanded, !Fire) && !isNotificationZone)
             {
                 str = str + "Пожар - " + (Fire ? "Есть" : "Нет") + "\n";
             }
             // Bit 15 is shown as "Вкл" or "Выкл". The returned text starts with a blank line,
             // which separates zones in the report.
-            if (StatePribor.IsShow(bitMask.Get(15), isExpanded, !Silent) && !isLevel)
+            if (StatePribor.IsShow(bitMask.Get(15), isExpanded, !Silent) && !isNotificationZone)
             {
                 str = str + "Тихая тревога - " + (Silent ? "Вкл" : "Выкл") + "\n";
             }
